@@ -1,0 +1,331 @@
+namespace Fenrorex.EnvanterYonetimi
+{
+    partial class AnalizEnvanter
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AnalizEnvanter));
+            this.BarManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar1 = new DevExpress.XtraBars.Bar();
+            this._btnDonanimEnvanteri = new DevExpress.XtraBars.BarLargeButtonItem();
+            this._btnYazilimEnvanteri = new DevExpress.XtraBars.BarLargeButtonItem();
+            this._btnPdfOlarakKaydet = new DevExpress.XtraBars.BarLargeButtonItem();
+            this._btnExceleAktar = new DevExpress.XtraBars.BarLargeButtonItem();
+            this._btnYazdir = new DevExpress.XtraBars.BarLargeButtonItem();
+            this._btnKapat = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.bar3 = new DevExpress.XtraBars.Bar();
+            this.barEditItem1 = new DevExpress.XtraBars.BarEditItem();
+            this.progress = new DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.Ikonlar = new DevExpress.Utils.ImageCollection(this.components);
+            this.repositoryItemMarqueeProgressBar1 = new DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar();
+            this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.RaporIcinGrup = new DevExpress.XtraEditors.GroupControl();
+            this.RaporGrid = new DevExpress.XtraGrid.GridControl();
+            this.RaporGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.BWRaporYazilim = new System.ComponentModel.BackgroundWorker();
+            this.BWRaporDonanim = new System.ComponentModel.BackgroundWorker();
+            this.KaydetDialog = new System.Windows.Forms.SaveFileDialog();
+            ((System.ComponentModel.ISupportInitialize)(this.BarManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.progress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Ikonlar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMarqueeProgressBar1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RaporIcinGrup)).BeginInit();
+            this.RaporIcinGrup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.RaporGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RaporGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // BarManager
+            // 
+            this.BarManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar1,
+            this.bar3});
+            this.BarManager.DockControls.Add(this.barDockControlTop);
+            this.BarManager.DockControls.Add(this.barDockControlBottom);
+            this.BarManager.DockControls.Add(this.barDockControlLeft);
+            this.BarManager.DockControls.Add(this.barDockControlRight);
+            this.BarManager.Form = this;
+            this.BarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this._btnDonanimEnvanteri,
+            this._btnYazilimEnvanteri,
+            this.barEditItem1,
+            this._btnKapat,
+            this._btnExceleAktar,
+            this._btnYazdir,
+            this._btnPdfOlarakKaydet});
+            this.BarManager.LargeImages = this.Ikonlar;
+            this.BarManager.MaxItemId = 10;
+            this.BarManager.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemMarqueeProgressBar1,
+            this.repositoryItemTextEdit1,
+            this.progress});
+            this.BarManager.StatusBar = this.bar3;
+            // 
+            // bar1
+            // 
+            this.bar1.BarName = "Raporlar";
+            this.bar1.DockCol = 0;
+            this.bar1.DockRow = 0;
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Width, this._btnDonanimEnvanteri, "Donanım Envanter Analizi"),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Width, this._btnYazilimEnvanteri, "Yazılım Envanter Analizi", true),
+            new DevExpress.XtraBars.LinkPersistInfo(this._btnPdfOlarakKaydet, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this._btnExceleAktar, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this._btnYazdir, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this._btnKapat, true)});
+            this.bar1.Text = "Raporlar";
+            // 
+            // _btnDonanimEnvanteri
+            // 
+            this._btnDonanimEnvanteri.Caption = "Rapor 1";
+            this._btnDonanimEnvanteri.Id = 0;
+            this._btnDonanimEnvanteri.LargeImageIndex = 0;
+            this._btnDonanimEnvanteri.Name = "_btnDonanimEnvanteri";
+            this._btnDonanimEnvanteri.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnDonanimEnvanteri_ItemClick);
+            // 
+            // _btnYazilimEnvanteri
+            // 
+            this._btnYazilimEnvanteri.Caption = "Rapor 2";
+            this._btnYazilimEnvanteri.Id = 1;
+            this._btnYazilimEnvanteri.LargeImageIndex = 0;
+            this._btnYazilimEnvanteri.Name = "_btnYazilimEnvanteri";
+            this._btnYazilimEnvanteri.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnYazilimEnvanteri_ItemClick);
+            // 
+            // _btnPdfOlarakKaydet
+            // 
+            this._btnPdfOlarakKaydet.Caption = "Pdf Olarak Kaydet";
+            this._btnPdfOlarakKaydet.Id = 9;
+            this._btnPdfOlarakKaydet.LargeImageIndex = 4;
+            this._btnPdfOlarakKaydet.Name = "_btnPdfOlarakKaydet";
+            this._btnPdfOlarakKaydet.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnPdfOlarakKaydet_ItemClick);
+            // 
+            // _btnExceleAktar
+            // 
+            this._btnExceleAktar.Caption = "Excel\'e Aktar";
+            this._btnExceleAktar.Id = 7;
+            this._btnExceleAktar.LargeImageIndex = 2;
+            this._btnExceleAktar.MinSize = new System.Drawing.Size(80, 0);
+            this._btnExceleAktar.Name = "_btnExceleAktar";
+            this._btnExceleAktar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnExceleAktar_ItemClick);
+            // 
+            // _btnYazdir
+            // 
+            this._btnYazdir.Caption = "Yazdır";
+            this._btnYazdir.Id = 8;
+            this._btnYazdir.LargeImageIndex = 3;
+            this._btnYazdir.MinSize = new System.Drawing.Size(80, 0);
+            this._btnYazdir.Name = "_btnYazdir";
+            this._btnYazdir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnYazdir_ItemClick);
+            // 
+            // _btnKapat
+            // 
+            this._btnKapat.Caption = "Kapat";
+            this._btnKapat.Id = 6;
+            this._btnKapat.LargeImageIndex = 1;
+            this._btnKapat.MinSize = new System.Drawing.Size(80, 0);
+            this._btnKapat.Name = "_btnKapat";
+            this._btnKapat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this._btnKapat_ItemClick);
+            // 
+            // bar3
+            // 
+            this.bar3.BarName = "Durum Çubuğu";
+            this.bar3.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
+            this.bar3.DockCol = 0;
+            this.bar3.DockRow = 0;
+            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1)});
+            this.bar3.OptionsBar.AllowQuickCustomization = false;
+            this.bar3.OptionsBar.DrawDragBorder = false;
+            this.bar3.OptionsBar.UseWholeRow = true;
+            this.bar3.Text = "Durum Çubuğu";
+            // 
+            // barEditItem1
+            // 
+            this.barEditItem1.Caption = "barEditItem1";
+            this.barEditItem1.Edit = this.progress;
+            this.barEditItem1.Id = 5;
+            this.barEditItem1.Name = "barEditItem1";
+            this.barEditItem1.Width = 250;
+            // 
+            // progress
+            // 
+            this.progress.Name = "progress";
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlTop.Size = new System.Drawing.Size(944, 65);
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 539);
+            this.barDockControlBottom.Size = new System.Drawing.Size(944, 23);
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 65);
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 474);
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(944, 65);
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 474);
+            // 
+            // Ikonlar
+            // 
+            this.Ikonlar.ImageSize = new System.Drawing.Size(32, 32);
+            this.Ikonlar.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("Ikonlar.ImageStream")));
+            this.Ikonlar.Images.SetKeyName(0, "database_refresh.png");
+            this.Ikonlar.Images.SetKeyName(1, "cross.png");
+            this.Ikonlar.Images.SetKeyName(2, "export_excel.png");
+            this.Ikonlar.Images.SetKeyName(3, "printer.png");
+            this.Ikonlar.Images.SetKeyName(4, "page_white_acrobat.png");
+            // 
+            // repositoryItemMarqueeProgressBar1
+            // 
+            this.repositoryItemMarqueeProgressBar1.Name = "repositoryItemMarqueeProgressBar1";
+            // 
+            // repositoryItemTextEdit1
+            // 
+            this.repositoryItemTextEdit1.AutoHeight = false;
+            this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
+            // 
+            // RaporIcinGrup
+            // 
+            this.RaporIcinGrup.Controls.Add(this.RaporGrid);
+            this.RaporIcinGrup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RaporIcinGrup.Location = new System.Drawing.Point(0, 65);
+            this.RaporIcinGrup.Name = "RaporIcinGrup";
+            this.RaporIcinGrup.Size = new System.Drawing.Size(944, 474);
+            this.RaporIcinGrup.TabIndex = 4;
+            this.RaporIcinGrup.Text = "Filtreleri kullanarak çok boyutlu analiz için raporu düzenleyebilirsiniz.";
+            // 
+            // RaporGrid
+            // 
+            this.RaporGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RaporGrid.Location = new System.Drawing.Point(2, 21);
+            this.RaporGrid.MainView = this.RaporGridView;
+            this.RaporGrid.MenuManager = this.BarManager;
+            this.RaporGrid.Name = "RaporGrid";
+            this.RaporGrid.Size = new System.Drawing.Size(940, 451);
+            this.RaporGrid.TabIndex = 0;
+            this.RaporGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.RaporGridView});
+            // 
+            // RaporGridView
+            // 
+            this.RaporGridView.GridControl = this.RaporGrid;
+            this.RaporGridView.Name = "RaporGridView";
+            this.RaporGridView.OptionsView.ShowFooter = true;
+            // 
+            // BWRaporYazilim
+            // 
+            this.BWRaporYazilim.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWRaporYazilim_DoWork);
+            this.BWRaporYazilim.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWRaporYazilim_RunWorkerCompleted);
+            // 
+            // BWRaporDonanim
+            // 
+            this.BWRaporDonanim.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWRaporDonanim_DoWork);
+            this.BWRaporDonanim.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWRaporDonanim_RunWorkerCompleted);
+            // 
+            // KaydetDialog
+            // 
+            this.KaydetDialog.ShowHelp = true;
+            this.KaydetDialog.SupportMultiDottedExtensions = true;
+            // 
+            // AnalizEnvanter
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(944, 562);
+            this.Controls.Add(this.RaporIcinGrup);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "AnalizEnvanter";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Ayrıntılı Envanter Analizi";
+            this.Load += new System.EventHandler(this.AnalizEnvanter_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.BarManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.progress)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Ikonlar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMarqueeProgressBar1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RaporIcinGrup)).EndInit();
+            this.RaporIcinGrup.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.RaporGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RaporGridView)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraBars.BarManager BarManager;
+        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.XtraBars.Bar bar3;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraEditors.GroupControl RaporIcinGrup;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnDonanimEnvanteri;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnYazilimEnvanteri;
+        internal System.ComponentModel.BackgroundWorker BWRaporYazilim;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar repositoryItemMarqueeProgressBar1;
+        private DevExpress.XtraBars.BarEditItem barEditItem1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar progress;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
+        internal System.ComponentModel.BackgroundWorker BWRaporDonanim;
+        private DevExpress.Utils.ImageCollection Ikonlar;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnKapat;
+        private DevExpress.XtraGrid.GridControl RaporGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView RaporGridView;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnExceleAktar;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnYazdir;
+        private System.Windows.Forms.SaveFileDialog KaydetDialog;
+        private DevExpress.XtraBars.BarLargeButtonItem _btnPdfOlarakKaydet;
+    }
+}
