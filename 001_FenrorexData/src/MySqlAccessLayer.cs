@@ -243,7 +243,6 @@ namespace Fenrorex.Data
 			{
 				throw new Exception(ex.Message+"\r\n("+sorgu+")");
 			}
-			dataAdapter.Dispose();
 			baglan.Close();
 
 			return dataAdapter;
