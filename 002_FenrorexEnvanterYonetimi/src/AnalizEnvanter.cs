@@ -83,7 +83,7 @@ namespace Fenrorex.EnvanterYonetimi
 
                 // Runs on the worker thread. If the query throws, ds keeps its earlier value,
                 // which may be null or the other report's table.
-                ds = Fenrorex.Data.Army.SQL().GetDataTable(strsql);
+                ds = Army.SQL().GetDataTable(strsql);
 
 
             }
@@ -209,7 +209,7 @@ namespace Fenrorex.EnvanterYonetimi
             "\nLEFT JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID" +
             "\nWHERE (Cihaz.isDeleted = 0)\n";
 
-                ds = Fenrorex.Data.Army.SQL().GetDataTable(strsql);
+                ds = Army.SQL().GetDataTable(strsql);
 
 
             }

@@ -8,10 +8,6 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using DevExpress.Utils;
-using Fenrorex.EnvanterYonetimi.TakipObjeleri;
-using Fenrorex.EnvanterYonetimi.IadeObjeleri;
-using Fenrorex.EnvanterYonetimi.ZimmetObjeleri;
-using Fenrorex.EnvanterYonetimi.TanimObjeleri;
 
 namespace Fenrorex.EnvanterYonetimi
 {

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Fenrorex.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: reaches their designer fields, presses their
+    /// buttons, and answers the modal windows they open. Message boxes are read and closed;
+    /// any other modal window goes to Dialog (picker lists, PopupAreYouSure, editors), and is
+    /// closed when Dialog leaves it open.
+    /// </summary>
+    static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static Action<Form> Dialog;
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+        static Timer timer;
+        static bool busy;
+
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>Clears what earlier tests left and sets how modal windows are answered.</summary>
+        public static void Reset(Action<Form> dialog = null)
+        {
+            Messages.Clear();
+            Dialog = dialog;
+            if (timer == null)
+            {
+                timer = new Timer { Interval = 50 };
+                timer.Tick += Tick;
+                timer.Start();
+            }
+        }
+
+        static void Tick(object sender, EventArgs e)
+        {
+            if (busy) return;
+            busy = true;
+            try
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        f.Close();
+                        continue;
+                    }
+                    if (Dialog != null) Dialog(f);
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }
+            }
+            finally { busy = false; }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static void SetText(object owner, string name, string text)
+        {
+            Field<Control>(owner, name).Text = text;
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Raises the Click event of a button (or any control) as a mouse click would.</summary>
+        public static void Click(object owner, string name)
+        {
+            Control c = Field<Control>(owner, name);
+            try { typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty }); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Shows a form modelessly and lets its Load run.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
