@@ -15,7 +15,7 @@ CREATE TABLE Kullanici (
     kAdi nvarchar(50) NOT NULL,
     Parola nvarchar(200) NOT NULL,
     AdSoyad nvarchar(100) NULL,
-    CreateDate datetime NULL DEFAULT GETDATE(),
+    CreateDate datetime NULL DEFAULT (GETDATE()),
     UpdateDate datetime NULL,
     Yetki int NOT NULL,
     isDeleted bit NOT NULL DEFAULT 0

@@ -43,6 +43,7 @@ namespace DevExpress.Data
             g.Rows.Clear(); g.Columns.Clear();
             foreach (var h in Header) g.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = h, Name = h, SortMode = DataGridViewColumnSortMode.NotSortable });
             var groupRows = new List<DataGridViewRow>();
+            var bold = new Font(g.Font, FontStyle.Bold);
             if (Header.Length > 0)
                 foreach (var l in Lines)
                 {
@@ -52,7 +53,7 @@ namespace DevExpress.Data
                     if (group) { groupRows.Add(r); r.Cells[0].Tag = l.Cells[0].Text; }
                     if (l.IsData) continue;
                     r.DefaultCellStyle.BackColor = group ? Color.Gainsboro : Color.WhiteSmoke;
-                    r.DefaultCellStyle.Font = new Font(g.Font, FontStyle.Bold);
+                    r.DefaultCellStyle.Font = bold;
                 }
             g.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             foreach (var r in groupRows) r.Cells[0].Value = r.Cells[0].Tag; // after sizing: group text spans the row
@@ -160,8 +161,9 @@ namespace DevExpress.Data
         }
 
         /// <summary>Column widths from the widest text (first 500 lines), shrunk to fit the page width.</summary>
-        float[] Widths(Func<string, float> measure, float pageWidth)
+        float[] Widths(Func<string, float> measureRegular, float pageWidth)
         {
+            Func<string, float> measure = t => measureRegular(t) * 1.1f; // room for the bold header and summary lines
             var w = Header.Select((h, i) => Math.Min(250, Lines.Take(500).Where(l => l.IsData || (string)l.Kind != "Group")
                 .Select(l => i < l.Cells.Length && l.Cells[i] != null ? measure(l.Cells[i].Text) : 0).DefaultIfEmpty(0)
                 .Max() + 6)).Select((m, i) => Math.Max(m, Math.Min(120, measure(Header[i]) + 6))).ToArray();
