@@ -13,7 +13,7 @@ su postgres -c "psql -qtAc \"DO \\\$\\\$BEGIN IF NOT EXISTS (SELECT FROM pg_role
 port=$(grep -o '"Port": *[0-9]*' TdsServer/settings.json | grep -o '[0-9]*$')
 if ! (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then
   dotnet build TdsServer -c Release -v q -nologo -clp:ErrorsOnly >/tmp/tdsserver-build.log
-  (cd TdsServer && nohup dotnet bin/Release/net10.0/TdsServer.dll >/tmp/tdsserver.log 2>&1 &)
+  (cd TdsServer && exec nohup dotnet bin/Release/net10.0/TdsServer.dll >/tmp/tdsserver.log 2>&1 </dev/null) &
   for i in $(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.5; done
   (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null || { echo "TdsServer did not start: see /tmp/tdsserver.log" >&2; exit 1; }
 fi

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,45 +21,61 @@ namespace Fenrorex.Tests
         public static readonly List<string> Messages = new List<string>();
         public static Action<Form> Dialog;
         static readonly HashSet<Form> seen = new HashSet<Form>();
-        static Timer timer;
-        static bool busy;
+        [ThreadStatic] static Timer timer;
 
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <summary>Clears what earlier tests left and sets how modal windows are answered.</summary>
+        /// <summary>
+        /// Clears what earlier tests left and sets how modal windows are answered. The timer that
+        /// answers them runs in the message loops of the calling thread.
+        /// </summary>
         public static void Reset(Action<Form> dialog = null)
         {
             Messages.Clear();
             Dialog = dialog;
             if (timer == null)
             {
+                Ship();
                 timer = new Timer { Interval = 50 };
                 timer.Tick += Tick;
                 timer.Start();
             }
         }
 
+        /// <summary>
+        /// The program reads Raporlar and SQLFiles beside its exe (Application.StartupPath); in a
+        /// test run that is the test host's folder, so the shipped folders are copied there.
+        /// </summary>
+        static void Ship()
+        {
+            string here = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string folder in new[] { "Raporlar", "SQLFiles" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, folder));
+                foreach (string file in Directory.GetFiles(Path.Combine(here, folder)))
+                    File.Copy(file, Path.Combine(Application.StartupPath, folder, Path.GetFileName(file)), true);
+            }
+        }
+
         static void Tick(object sender, EventArgs e)
         {
-            if (busy) return;
-            busy = true;
-            try
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
+                seen.Add(f);
+                if (f.GetType().Name == "MessageBoxForm")
                 {
-                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
-                    seen.Add(f);
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        Messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                        f.Close();
-                        continue;
-                    }
+                    Messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                    f.Close();
+                    continue;
+                }
+                // Answered after this tick returns: a window opened meanwhile needs the next tick.
+                f.BeginInvoke((MethodInvoker)delegate
+                {
                     if (Dialog != null) Dialog(f);
                     if (!f.IsDisposed && f.Visible) f.Close();
-                }
+                });
             }
-            finally { busy = false; }
         }
 
         public static T Field<T>(object owner, string name)
@@ -81,7 +98,11 @@ namespace Fenrorex.Tests
         /// <summary>Raises the Click event of a button (or any control) as a mouse click would.</summary>
         public static void Click(object owner, string name)
         {
-            Control c = Field<Control>(owner, name);
+            Press(Field<Control>(owner, name));
+        }
+
+        public static void Press(Control c)
+        {
             try { typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty }); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
