@@ -36,6 +36,10 @@ CREATE TABLE Personel (
     isDeleted bit NOT NULL DEFAULT 0
 )
 GO
+-- The program writes Depolar.YetkiliId (Personel.pID); ListeDepolar reads the person's name as YetkiliAdSoyad.
+CREATE FUNCTION dbo.fnPersonelAdSoyad(@pID int) RETURNS nvarchar(255) AS
+BEGIN RETURN (SELECT Ad + ' ' + Soyad FROM dbo.Personel WHERE pID = @pID) END
+GO
 -- FormDepoTanitimKarti reads "Select * from Depolar" by position: keep this column order.
 CREATE TABLE Depolar (
     id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -50,7 +54,7 @@ CREATE TABLE Depolar (
     Fax nvarchar(255) NULL,
     Email nvarchar(255) NULL,
     YetkiliId int NOT NULL DEFAULT 0,
-    YetkiliAdSoyad nvarchar(255) NULL,
+    YetkiliAdSoyad AS dbo.fnPersonelAdSoyad(YetkiliId),
     isDeleted bit NOT NULL DEFAULT 0
 )
 GO

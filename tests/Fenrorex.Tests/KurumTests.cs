@@ -127,7 +127,7 @@ namespace Fenrorex.Tests
             Assert.Equal("Can Demir", sorumlu);
             Ui.SetText(list, "_txtAraString", "fenrorex");
             Ui.Click(list, "_btnAra");
-            Assert.StartsWith("Merkez Depo||Ankara|0312 000 00 00||depo@fenrorex.local|", Assert.Single(Rows(list, "_lwDepolar")));
+            Assert.Equal(new[] { "Merkez Depo||Ankara|0312 000 00 00||depo@fenrorex.local|Can Demir" }, Rows(list, "_lwDepolar"));
 
             Picked(new ListeDepolar { ForSelection = true }, "_lwDepolar", "Merkez Depo");
 

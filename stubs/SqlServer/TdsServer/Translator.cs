@@ -350,6 +350,30 @@ static class Translator
         return $"CREATE TABLE {Quote(table)} ({string.Join(", ", defs)});\n" + string.Join(";\n", comments);
     }
 
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, (string, string)> FunctionTypes = new(StringComparer.OrdinalIgnoreCase);
+    static string PgType(string type) => Types.TryGetValue(type, out var m) ? m : "citext";
+
+    /// <summary>CREATE FUNCTION [dbo].f(@p type, ...) RETURNS type AS BEGIN RETURN (expr) END: a PostgreSQL SQL
+    /// function (name folded to lower case, as calls send it) over $1.., IMMUTABLE so a computed column can use it.</summary>
+    public static string CreateFunction(List<Token> t, Catalog cat)
+    {
+        int i = t[2].Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[3].IsOp(".") ? 4 : 2, close = Close(t, i + 1);
+        var body = new List<Token>(t);
+        var args = new List<string>();
+        for (int k = i + 2; k < close; k++)
+            if (t[k].Text.StartsWith('@'))
+            {
+                args.Add(PgType(t[k + 1].Text));
+                for (int m = close; m < body.Count; m++)
+                    if (body[m].Kind == Tk.Word && body[m].Text.Equals(t[k].Text, StringComparison.OrdinalIgnoreCase)) body[m] = new Token(Tk.Word, "$" + args.Count);
+            }
+        int ret = t.FindIndex(close, x => x.Is("returns")), start = t.FindIndex(ret, x => x.Is("return")), end = t.FindLastIndex(x => x.Is("end"));
+        string type = PgType(t[ret + 1].Text);
+        FunctionTypes[t[i].Text] = (type, t[ret + 1].Text.ToLowerInvariant() + (t[ret + 2].IsOp("(") ? $"({t[ret + 3].Text})" : ""));
+        return $"CREATE FUNCTION {t[i].Text}({string.Join(", ", args)}) RETURNS {type} LANGUAGE sql IMMUTABLE SET search_path = public, tsql AS "
+            + Literal("SELECT " + Statement(body.GetRange(start + 1, end - start - 1), cat));
+    }
+
     static string TableConstraint(List<Token> item)
     {
         var sb = new StringBuilder();
@@ -366,6 +390,12 @@ static class Translator
 
     static (string, string) Column(List<Token> item, Catalog cat)
     {
+        if (item[1].Is("as"))   // computed column: a STORED generated column (CreateFunction declares functions IMMUTABLE)
+        {
+            var expr = item.Skip(2).Select((x, j) => x.Kind == Tk.Word && x.IsName && !(j + 3 < item.Count && item[j + 3].IsOp("(")) ? new Token(Tk.Name, x.Text) : x).ToList();
+            var (pg, sql) = expr.Where(x => x.Kind == Tk.Word && FunctionTypes.ContainsKey(x.Text)).Select(x => FunctionTypes[x.Text]).FirstOrDefault(("citext", "nvarchar(max)"));
+            return ($"{Quote(item[0].Text)} {pg} GENERATED ALWAYS AS ({Statement(expr, cat)}) STORED", sql);
+        }
         string type = item[1].Text, sqlType = type.ToLowerInvariant();
         int k = 2;
         if (k < item.Count && item[k].IsOp("("))
