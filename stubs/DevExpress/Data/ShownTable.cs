@@ -88,7 +88,8 @@ namespace DevExpress.Data
         {
             lock (typeof(ShownTable)) if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new TtfResolver();
             var doc = new PdfDocument();
-            doc.Options.NoCompression = true; // PDFsharp's deflate gives bad zlib checksums under Mono
+            doc.Options.NoCompression = true; // PDFsharp's deflate leaves its streams unfinished under Mono
+            doc.Options.CompressContentStreams = false;
             XFont font = new XFont("Sans", 7), bold = new XFont("Sans", 7, XFontStyleEx.Bold);
             float[] widths = null;
             for (int page = 0; ; page++)
