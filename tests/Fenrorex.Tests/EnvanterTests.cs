@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Fenrorex.EnvanterYonetimi;
 using Xunit;
@@ -47,17 +46,9 @@ namespace Fenrorex.Tests
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
-        /// <summary>Picks the row showing text in a picker list: selects it and double-clicks it.</summary>
-        static void Pick(Form f, string text)
-        {
-            ListView lv = All(f).OfType<ListView>().First();
-            lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
-            Ui.Call(f, f.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name.EndsWith("DoubleClick")).Name, lv, EventArgs.Empty);
-        }
-
         static void Answer(Form f)
         {
-            if (Secim.TryGetValue(f.GetType().Name, out string text)) Pick(f, text);
+            if (Secim.TryGetValue(f.GetType().Name, out string text)) Ui.Pick(f, text);
         }
 
         static FormCihaz NewDevice(string serial)
@@ -152,7 +143,7 @@ namespace Fenrorex.Tests
             Assert.Empty(lv.Items);
             Ui.Click(list, "_btnListeGuncelle");
             Army.SecilenID = 0;
-            Pick(list, "LST-42");
+            Ui.Pick(list, "LST-42");
             Assert.True(Army.EventConfirm);
             Assert.Equal(id, Army.SecilenID);
             Assert.True(list.IsDisposed);
@@ -240,7 +231,7 @@ namespace Fenrorex.Tests
             Assert.Empty(lv.Items);
             Ui.Click(list, "_btnListeGuncelle");
             Army.SecilenID = 0;
-            Pick(list, "ARA-99");
+            Ui.Pick(list, "ARA-99");
             Assert.True(Army.EventConfirm);
             Assert.Equal(id, Army.SecilenID);
             Assert.True(list.IsDisposed);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Fenrorex.Data;
 using Fenrorex.EnvanterYonetimi;
@@ -77,7 +76,7 @@ namespace Fenrorex.Tests
                     Ui.SetText(p, "_txtGorevUnvanString", "Şef");
                     Ui.Click(p, "_btnKaydet");
                 }
-                if (f is ListeDepartman) Pick(f, "_lwDepartmanlar", "Depo Birimi");
+                if (f is ListeDepartman) Ui.Pick(f, "Depo Birimi");
                 if (f is PopupAreYouSure) Ui.Click(f, "_btnEvet");
             });
             var list = Ui.Show(new ListePersonel());
@@ -118,7 +117,7 @@ namespace Fenrorex.Tests
                     Ui.SetText(k, "_txtTelefonString", "0312 000 00 00");
                     Ui.Click(k, "_btnKaydet");
                 }
-                if (f is ListePersonel) Pick(f, "_lwPersonelListesi", "Can|Demir");
+                if (f is ListePersonel) Ui.Pick(f, "Can");
                 if (f is PopupAreYouSure) Ui.Click(f, "_btnEvet");
             });
             var list = Ui.Show(new ListeDepolar());
@@ -158,7 +157,7 @@ namespace Fenrorex.Tests
                     Ui.SetText(t, "_txtAdresString", "İstanbul");
                     Ui.Click(t, "_btnKaydet");
                 }
-                if (f is ListeYetkili) Pick(f, "_lwYetkililer", "Mehmet Kaya");
+                if (f is ListeYetkili) Ui.Pick(f, "Mehmet Kaya");
                 if (f is PopupAreYouSure) Ui.Click(f, "_btnEvet");
             });
             var list = Ui.Show(new ListeTedarikci());
@@ -168,7 +167,7 @@ namespace Fenrorex.Tests
             Ui.SetText(list, "_txtAraString", "kaya");
             Ui.Click(list, "_btnAra");
             Assert.Equal(new[] { "Öz Bilişim Ltd. Şti.|İstanbul|0212 111 11 11||||Mehmet Kaya" }, Rows(list, "_lwTedarikciler"));
-            Picked(new ListeTedarikci { ForSelection = true }, "_lwTedarikciler", "Öz Bilişim");
+            Picked(new ListeTedarikci { ForSelection = true }, "_lwTedarikciler", "Öz Bilişim Ltd. Şti.");
 
             Menu(list, "_lwTedarikciler", "Öz Bilişim", "silToolStripMenuItem_Click");
             Assert.Empty(Rows(list, "_lwTedarikciler"));
@@ -243,7 +242,7 @@ namespace Fenrorex.Tests
             Ui.Show(list);
             int id = int.Parse(Select(list, view, row).SelectedItems[0].Text);
             Army.SecilenID = 0;
-            Pick(list, view, row);
+            Ui.Pick(list, row);
             Assert.True(Army.EventConfirm);
             Assert.Equal(id, Army.SecilenID);
             Assert.True(list.IsDisposed);
@@ -268,13 +267,6 @@ namespace Fenrorex.Tests
         {
             Select(list, view, row);
             Ui.Call(list, handler, null, EventArgs.Empty);
-        }
-
-        // Selects the row and double-clicks it, as in a picker opened with ForSelection.
-        static void Pick(Form list, string view, string row)
-        {
-            try { typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Select(list, view, row), new object[] { EventArgs.Empty }); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
     }
 }

@@ -94,7 +94,7 @@ namespace Fenrorex.Tests
             Ui.Reset(f =>
             {
                 if (f is PopupAreYouSure) Ui.Click(f, "_btnEvet");
-                else if (f.GetType().Name.StartsWith("Liste")) Choose(f, pick);
+                else if (f.GetType().Name.StartsWith("Liste")) Ui.Pick(f, pick);
                 else foreach (string s in texts) { fill(f, s); Ui.Click(f, "_btnKaydet"); }
             });
             Ui.Show(list);
@@ -117,7 +117,7 @@ namespace Fenrorex.Tests
 
             list.GetType().GetField("ForSelection").SetValue(list, true);
             int id = int.Parse(Row(list, name + " 2").Text);
-            Choose(list, name + " 2");
+            Ui.Pick(list, name + " 2");
             Assert.True(Army.EventConfirm);
             Assert.Equal(id, Army.SecilenID);
             Assert.True(list.IsDisposed || !list.Visible);
@@ -130,13 +130,6 @@ namespace Fenrorex.Tests
             Ui.SetText(form, field, text);
             Ui.Click(form, "_btnKaydet");
             form.Close();
-        }
-
-        /// <summary>Double-clicks the row whose second column is text.</summary>
-        static void Choose(Form list, string text)
-        {
-            Row(list, text).Selected = true;
-            Ui.Call(list, list.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name.EndsWith("DoubleClick")).Name, null, EventArgs.Empty);
         }
 
         static ListView Lv(Form list)

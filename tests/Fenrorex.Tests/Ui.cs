@@ -107,6 +107,18 @@ namespace Fenrorex.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
+        /// <summary>
+        /// Picks the row showing text in a list form's ListView: selects it and double-clicks it, as a
+        /// user does in a list opened for selection.
+        /// </summary>
+        public static void Pick(Form list, string text)
+        {
+            ListView lv = list.GetType().GetFields(Any).Select(f => f.GetValue(list)).OfType<ListView>().Single();
+            lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
+            try { typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(lv, new object[] { EventArgs.Empty }); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
         /// <summary>Shows a form modelessly and lets its Load run.</summary>
         public static T Show<T>(T form) where T : Form
         {

@@ -162,21 +162,14 @@ namespace Fenrorex.Tests
         {
             switch (f)
             {
-                case ListePersonel p: Pick(p, "_lwPersonelListesi", personel); break;
-                case ListeCihaz c: Pick(c, "_lwCihazlar", cihaz); break;
-                case ListeYazilim y: Pick(y, "_lwYazilimlar", yazilim); break;
+                case ListePersonel p: Ui.Pick(p, personel); break;
+                case ListeCihaz c: Ui.Pick(c, cihaz); break;
+                case ListeYazilim y: Ui.Pick(y, yazilim); break;
                 case PopupAciklamaEdit a: Ui.SetText(a, "_txtAciklamaString", aciklama); Ui.Click(a, "_btnTamam"); break;
                 case PopupAreYouSure s: Ui.Click(s, "_btnEvet"); break;
                 case FormZimmet z: opened = z; onZimmet?.Invoke(z); break;
                 default: shown = f.Text; break;
             }
-        }
-
-        /// <summary>Picks the row showing the text in a picker list as a double-click does.</summary>
-        static void Pick(Form list, string listView, string text)
-        {
-            Ui.Field<ListView>(list, listView).Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
-            Ui.Call(list, "listView1_DoubleClick", null, EventArgs.Empty);
         }
 
         /// <summary>A new document from the list: staff, a device and/or a software item through the pickers, then Kaydet.</summary>
