@@ -9,7 +9,8 @@ if ! mysqladmin ping >/dev/null 2>&1; then
 fi
 mysql -uroot -e "CREATE USER IF NOT EXISTS 'fenrorex'@'localhost' IDENTIFIED BY 'fenrorex'; GRANT ALL ON *.* TO 'fenrorex'@'localhost'; CREATE DATABASE IF NOT EXISTS fenrorex_test CHARACTER SET utf8;"
 bash stubs/SqlServer/start.sh
-if ! [ -e /tmp/.X11-unix/X99 ]; then
+if ! pgrep -f "Xvfb :99" >/dev/null; then
+  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
   (Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 </dev/null &)
   for i in $(seq 20); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
 fi
