@@ -13,6 +13,16 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm() { Appearance = new AppearanceObject(() => this); }
         public AppearanceObject Appearance { get; }
+
+        /// <summary>
+        /// As on Windows, the forms this one owns (its message boxes, a grid's column chooser) close with it. Left
+        /// linked, the finalizer of either lays this form out after its fonts may have been finalized, and Mono dies.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in OwnedForms) owned.Close();
+        }
     }
 
     public class SimpleButton : Button

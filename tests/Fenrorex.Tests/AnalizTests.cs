@@ -169,6 +169,7 @@ namespace Fenrorex.Tests
             var preview = Preview(form);
             Assert.Equal("Baskı Önizleme", preview.Text);
             form.Close();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == "Sütun Seçici");
         }
 
         [Fact]

@@ -127,6 +127,11 @@ namespace Fenrorex.Tests
             Ui.SetText(list, "_txtAraString", "fenrorex");
             Ui.Click(list, "_btnAra");
             Assert.Equal(new[] { "Merkez Depo||Ankara|0312 000 00 00||depo@fenrorex.local|Can Demir" }, Rows(list, "_lwDepolar"));
+            // The responsible person's name is worked out when it is read: a renamed person is listed and found at once.
+            Army.SQL().cmd("Update Personel set Soyad='Yılmaz' where Ad='Can' and Soyad='Demir'");
+            Ui.SetText(list, "_txtAraString", "yılmaz");
+            Ui.Click(list, "_btnAra");
+            Assert.Equal(new[] { "Merkez Depo||Ankara|0312 000 00 00||depo@fenrorex.local|Can Yılmaz" }, Rows(list, "_lwDepolar"));
 
             Picked(new ListeDepolar { ForSelection = true }, "_lwDepolar", "Merkez Depo");
 

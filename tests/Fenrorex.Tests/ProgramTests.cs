@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -51,6 +53,38 @@ namespace Fenrorex.Tests
             Assert.NotNull(opened);
             menu.Close();
             Assert.True(login.IsDisposed);
+        }
+
+        [Fact]
+        public void ClosedCardsListsAndMessagesAreCollectedWhileTheProgramRuns()
+        {
+            TestDb.Use("FenrorexTanim");
+            var login = Ui.Show(new FormLogin());
+            var menu = Ui.Show(new FormAnaMenu());
+            var closed = new List<Form>();
+            Ui.Reset(f =>
+            {
+                if (f is ListeYazilimUretici) Ui.Click(f, "_btnYeni");
+                if (f is FormYazilimUretici) Ui.Click(f, "_btnKaydet");
+                if (f is FormVeritabaniOlustur) TestDbFill(f, "FenrorexTanim");
+                closed.Add(f);
+            });
+            for (int i = 0; i < 3; i++)
+            {
+                closed.Clear();
+                Ui.Press(menu.Controls[0].Controls.Cast<Control>().Single(b => b.Text == "Yazılım Üreticileri"));
+                Ui.Click(login, "_btnVeritabaniOlustur");
+                // A closed window keeps no message box: the finalizer of either would lay the window out.
+                Assert.All(closed, f => Assert.Empty(f.OwnedForms));
+            }
+            closed.Clear();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Contains("Lütfen, Firma Ünvanı alanını doldurunuz.", Ui.Messages);
+            Assert.Contains("Veritabanı zaten mevcut.\nTekrar oluşturamazsınız.", Ui.Messages);
+            Assert.True(menu.Visible && login.Visible);
+            menu.Close();
+            login.Close();
         }
 
         static void TestDbFill(Form f, string name)

@@ -59,6 +59,7 @@ namespace Fenrorex.Tests
 
         static void Tick(object sender, EventArgs e)
         {
+            seen.RemoveWhere(f => !f.Visible);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Modal || !f.Visible || seen.Contains(f)) continue;

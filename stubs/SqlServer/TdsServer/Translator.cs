@@ -339,6 +339,8 @@ static class Translator
                 if (item.Count == 0) continue;
                 if (item[0].Is("constraint") || item[0].Is("primary") || item[0].Is("unique"))
                     defs.Add(TableConstraint(item));
+                else if (item[1].Is("as"))
+                    comments.Add(Computed(table, item, cat));
                 else
                 {
                     var (def, sqlType) = Column(item, cat);
@@ -350,11 +352,11 @@ static class Translator
         return $"CREATE TABLE {Quote(table)} ({string.Join(", ", defs)});\n" + string.Join(";\n", comments);
     }
 
-    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, (string, string)> FunctionTypes = new(StringComparer.OrdinalIgnoreCase);
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> FunctionTypes = new(StringComparer.OrdinalIgnoreCase);
     static string PgType(string type) => Types.TryGetValue(type, out var m) ? m : "citext";
 
     /// <summary>CREATE FUNCTION [dbo].f(@p type, ...) RETURNS type AS BEGIN RETURN (expr) END: a PostgreSQL SQL
-    /// function (name folded to lower case, as calls send it) over $1.., IMMUTABLE so a computed column can use it.</summary>
+    /// function (name folded to lower case, as calls send it) over $1...</summary>
     public static string CreateFunction(List<Token> t, Catalog cat)
     {
         int i = t[2].Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[3].IsOp(".") ? 4 : 2, close = Close(t, i + 1);
@@ -369,9 +371,19 @@ static class Translator
             }
         int ret = t.FindIndex(close, x => x.Is("returns")), start = t.FindIndex(ret, x => x.Is("return")), end = t.FindLastIndex(x => x.Is("end"));
         string type = PgType(t[ret + 1].Text);
-        FunctionTypes[t[i].Text] = (type, t[ret + 1].Text.ToLowerInvariant() + (t[ret + 2].IsOp("(") ? $"({t[ret + 3].Text})" : ""));
-        return $"CREATE FUNCTION {t[i].Text}({string.Join(", ", args)}) RETURNS {type} LANGUAGE sql IMMUTABLE SET search_path = public, tsql AS "
+        FunctionTypes[t[i].Text] = type;
+        return $"CREATE FUNCTION {t[i].Text}({string.Join(", ", args)}) RETURNS {type} LANGUAGE sql STABLE SET search_path = public, tsql AS "
             + Literal("SELECT " + Statement(body.GetRange(start + 1, end - start - 1), cat));
+    }
+
+    /// <summary>A computed column "name AS expr" is worked out when it is read, as SQL Server does: a function over the
+    /// table's row, which PostgreSQL calls for table.name (the program reads it qualified; SELECT * leaves it out).</summary>
+    static string Computed(string table, List<Token> item, Catalog cat)
+    {
+        var expr = item.Skip(2).Select((x, j) => x.Kind == Tk.Word && x.IsName && !(j + 3 < item.Count && item[j + 3].IsOp("(")) ? new Token(Tk.Name, x.Text) : x).ToList();
+        string pg = expr.Where(x => x.Kind == Tk.Word && FunctionTypes.ContainsKey(x.Text)).Select(x => FunctionTypes[x.Text]).FirstOrDefault("citext");
+        return $"CREATE FUNCTION {item[0].Text}({Quote(table)}) RETURNS {pg} LANGUAGE sql STABLE SET search_path = public, tsql AS "
+            + Literal($"SELECT {Statement(expr, cat)} FROM (SELECT ($1).*) r");
     }
 
     static string TableConstraint(List<Token> item)
@@ -390,12 +402,6 @@ static class Translator
 
     static (string, string) Column(List<Token> item, Catalog cat)
     {
-        if (item[1].Is("as"))   // computed column: a STORED generated column (CreateFunction declares functions IMMUTABLE)
-        {
-            var expr = item.Skip(2).Select((x, j) => x.Kind == Tk.Word && x.IsName && !(j + 3 < item.Count && item[j + 3].IsOp("(")) ? new Token(Tk.Name, x.Text) : x).ToList();
-            var (pg, sql) = expr.Where(x => x.Kind == Tk.Word && FunctionTypes.ContainsKey(x.Text)).Select(x => FunctionTypes[x.Text]).FirstOrDefault(("citext", "nvarchar(max)"));
-            return ($"{Quote(item[0].Text)} {pg} GENERATED ALWAYS AS ({Statement(expr, cat)}) STORED", sql);
-        }
         string type = item[1].Text, sqlType = type.ToLowerInvariant();
         int k = 2;
         if (k < item.Count && item[k].IsOp("("))
