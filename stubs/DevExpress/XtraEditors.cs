@@ -15,13 +15,14 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
 
         /// <summary>
-        /// As on Windows, the forms this one owns (its message boxes, a grid's column chooser) close with it. Left
-        /// linked, the finalizer of either lays this form out after its fonts may have been finalized, and Mono dies.
+        /// As on Windows, the forms this one owns (its message boxes, a grid's column chooser) go with it; Mono ignores
+        /// their Close while this form is still the active modal one. Left linked, the finalizer of either lays this
+        /// form out after its fonts may have been finalized, and Mono dies.
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-            foreach (Form owned in OwnedForms) owned.Close();
+            foreach (Form owned in OwnedForms) owned.Dispose();
         }
     }
 
