@@ -327,7 +327,7 @@ static class Translator
         string table = t[i].Text;
         int open = i + 1, close = Close(t, open);
         var defs = new List<string>();
-        var comments = new List<string>();
+        var after = new List<string>();   // statements run once the table exists
         for (int s = open + 1, k = s, d = 0; k <= close; k++)
         {
             if (t[k].IsOp("(")) d++;
@@ -340,16 +340,16 @@ static class Translator
                 if (item[0].Is("constraint") || item[0].Is("primary") || item[0].Is("unique"))
                     defs.Add(TableConstraint(item));
                 else if (item[1].Is("as"))
-                    comments.Add(Computed(table, item, cat));
+                    after.Add(Computed(table, item, cat));
                 else
                 {
                     var (def, sqlType) = Column(item, cat);
                     defs.Add(def);
-                    comments.Add($"COMMENT ON COLUMN {Quote(table)}.{Quote(item[0].Text)} IS {Literal(sqlType)}");
+                    after.Add($"COMMENT ON COLUMN {Quote(table)}.{Quote(item[0].Text)} IS {Literal(sqlType)}");
                 }
             }
         }
-        return $"CREATE TABLE {Quote(table)} ({string.Join(", ", defs)});\n" + string.Join(";\n", comments);
+        return $"CREATE TABLE {Quote(table)} ({string.Join(", ", defs)});\n" + string.Join(";\n", after);
     }
 
     static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> FunctionTypes = new(StringComparer.OrdinalIgnoreCase);
