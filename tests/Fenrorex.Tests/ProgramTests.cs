@@ -29,6 +29,7 @@ namespace Fenrorex.Tests
         {
             Ui.Reset(f => { if (f is FormVeritabaniOlustur) TestDbFill(f, "FenrorexLogin"); });
             new MsSqlAccessLayer(TestDb.Server, "master", TestDb.User, TestDb.Password).cmd("DROP DATABASE IF EXISTS [FenrorexLogin]");
+            Army.CreateProgramDefaultFiles();
             var login = Ui.Show(new FormLogin());
             Ui.Click(login, "_btnVeritabaniOlustur");
             Assert.Equal("FenrorexLogin", new IniAccessLayer(Army.ProgramBaseEnvironmentPath + @"\Tanimlar.ini").ReadString("Veritabani", "SqlVeritabani"));
