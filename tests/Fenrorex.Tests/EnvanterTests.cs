@@ -142,11 +142,7 @@ namespace Fenrorex.Tests
             Ui.Click(list, "_btnAra");
             Assert.Empty(lv.Items);
             Ui.Click(list, "_btnListeGuncelle");
-            Army.SecilenID = 0;
-            Ui.Pick(list, "LST-42");
-            Assert.True(Army.EventConfirm);
-            Assert.Equal(id, Army.SecilenID);
-            Assert.True(list.IsDisposed);
+            Ui.Picked(list, "LST-42", id);
         }
 
         /// <summary>Answers the report windows: their titles, and the serial or licence number the preview shows.</summary>
@@ -230,11 +226,7 @@ namespace Fenrorex.Tests
             Ui.Click(list, "_btnAra");
             Assert.Empty(lv.Items);
             Ui.Click(list, "_btnListeGuncelle");
-            Army.SecilenID = 0;
-            Ui.Pick(list, "ARA-99");
-            Assert.True(Army.EventConfirm);
-            Assert.Equal(id, Army.SecilenID);
-            Assert.True(list.IsDisposed);
+            Ui.Picked(list, "ARA-99", id);
         }
 
         [Fact]

@@ -245,12 +245,7 @@ namespace Fenrorex.Tests
         static void Picked(Form list, string view, string row)
         {
             Ui.Show(list);
-            int id = int.Parse(Select(list, view, row).SelectedItems[0].Text);
-            Army.SecilenID = 0;
-            Ui.Pick(list, row);
-            Assert.True(Army.EventConfirm);
-            Assert.Equal(id, Army.SecilenID);
-            Assert.True(list.IsDisposed);
+            Ui.Picked(list, row, int.Parse(Select(list, view, row).SelectedItems[0].Text));
         }
 
         // Rows of a list view without the id column, cells joined with '|'.

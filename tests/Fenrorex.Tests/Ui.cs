@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Fenrorex.EnvanterYonetimi;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -118,6 +119,16 @@ namespace Fenrorex.Tests
             lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text)).Selected = true;
             try { typeof(Control).GetMethod("OnDoubleClick", Any).Invoke(lv, new object[] { EventArgs.Empty }); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Picks a row of a list opened for selection: the list hands on the row's id and closes.</summary>
+        public static void Picked(Form list, string text, int id)
+        {
+            Army.SecilenID = 0;
+            Pick(list, text);
+            Assert.True(Army.EventConfirm);
+            Assert.Equal(id, Army.SecilenID);
+            Assert.True(list.IsDisposed);
         }
 
         /// <summary>Shows a form modelessly and lets its Load run.</summary>
