@@ -160,8 +160,14 @@ namespace Fenrorex.Data
             // syntax error. Wrapping the opened connection keeps this instance's connection
             // string.
             Server server = new Server(new ServerConnection(baglan));
-            server.ConnectionContext.ExecuteNonQuery(sorgu);
-            baglan.Close();
+            try
+            {
+                server.ConnectionContext.ExecuteNonQuery(sorgu);
+            }
+            finally
+            {
+                baglan.Close();
+            }
         }
 
         /// <summary>
@@ -182,6 +188,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")");
             }
             da.Dispose();
@@ -217,6 +224,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message + "\r\n(" + sorgu + ")");
             }
             da.Dispose();
@@ -259,6 +267,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                cnn.Close();
                 throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")" + "\r\nFile: " + filePath);
             }
             da.Dispose();
@@ -314,6 +323,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message + "\r\n(" + sorgu + ")");
             }
             baglan.Close();
@@ -378,6 +388,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message + "\r\n(sp_databases)");
             }
             da.Dispose();
@@ -403,6 +414,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message + "\r\n(GetTables)");
             }
             da.Dispose();
@@ -540,6 +552,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
+                baglan.Close();
                 throw new Exception(ex.Message + "\r\n(GetTableColumns)");
             }
             da.Dispose();

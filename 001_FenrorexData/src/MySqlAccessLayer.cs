@@ -48,7 +48,7 @@ namespace Fenrorex.Data
             // false uses the argument as a complete connection string.
             if (isTrusted) 
             {
-                _connstr = "Server=" + ServerOrConnStr+";Database=master;Trusted_Connection=True;Connection Timeout=300";
+                _connstr = "Server=" + ServerOrConnStr+";Integrated Security=True;Connection Timeout=300";
             }
             else
             {
@@ -61,7 +61,7 @@ namespace Fenrorex.Data
             baglanti=new MySqlConnection();
             _connstr = "Server=" + Server
             + ";Database=" + _sqlDBname +
-            ";Trusted_Connection=True;Connection Timeout=300";
+            ";Integrated Security=True;Connection Timeout=300";
         }
         public MySqlAccessLayer(string Server, string _sqlDBname, string _uid, string _pwd)
         {
@@ -185,6 +185,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				cnn.Close();
 				throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")"+"\r\nFile: "+filePath);
 			}
 			da.Dispose();
@@ -241,6 +242,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message+"\r\n("+sorgu+")");
 			}
 			baglan.Close();
@@ -275,6 +277,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message+"\r\n(GetTables)");
 			}
 			da.Dispose();			
@@ -295,6 +298,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message+"\r\n(sp_databases)");
 			}
 			da.Dispose();			
@@ -340,6 +344,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message.ToString()+"\r\n("+sorgu+")");
 			}
 			da.Dispose();
@@ -359,6 +364,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message+"\r\n("+sorgu+")");
 			}
 			da.Dispose();
@@ -392,6 +398,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
+				baglan.Close();
 				throw new Exception(ex.Message+"\r\n(GetTableColumns)");
 			}
 			da.Dispose();

@@ -122,10 +122,19 @@ namespace Fenrorex.Tests
         [Fact]
         public void BadQueryReportsTheErrorAndTheQuery()
         {
+            DataSet ds = new DataSet();
             Assert.NotNull(created);
             var ex = Assert.ThrowsAny<Exception>(() => Db().GetDataTable("SELECT yok FROM t_olmayan"));
             Assert.Contains("t_olmayan", ex.Message.Split('\n')[0]);
             Assert.EndsWith("(SELECT yok FROM t_olmayan)", ex.Message);
+            MsSqlAccessLayer db = Db();
+            string path = Path.Combine(Path.GetTempPath(), "yok", "fenrorex.xml");
+            foreach (Action failing in new Action[] { () => db.GetDataTable("SELECT yok"), () => db.GetDataSet("SELECT yok"),
+                () => db.ExecuteSQLScript("SELECT yok"), () => db.DataSetWriteXML("SELECT 1", path), () => db.GetDataAdaptor("SELECT yok", ref ds) })
+            {
+                Assert.ThrowsAny<Exception>(failing);
+                Assert.Equal("1", db.GetDataCell("SELECT 1"));
+            }
         }
     }
 }

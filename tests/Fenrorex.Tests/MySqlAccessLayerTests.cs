@@ -65,6 +65,15 @@ namespace Fenrorex.Tests
             Assert.Contains("(SELEC yok)", ex.Message);
             ex = Assert.Throws<Exception>(() => Db().cmd("UPDATE yok_tablo SET a=1"));
             Assert.Contains("(UPDATE yok_tablo SET a=1)", ex.Message);
+            MySqlAccessLayer db = Db();
+            DataSet ds = new DataSet();
+            string path = Path.Combine(Path.GetTempPath(), "yok", "fenrorex.xml");
+            foreach (Action failing in new Action[] { () => db.GetDataTable("SELEC yok"), () => db.GetDataSet("SELEC yok"),
+                () => db.DataSetWriteXML("SELECT 1", path), () => db.GetDataAdaptor("SELEC yok", ref ds) })
+            {
+                Assert.ThrowsAny<Exception>(failing);
+                Assert.Equal("1", db.GetDataCell("SELECT 1"));
+            }
         }
     }
 }
