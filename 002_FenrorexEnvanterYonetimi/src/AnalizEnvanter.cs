@@ -13,10 +13,10 @@ namespace Fenrorex.EnvanterYonetimi
     {
         public static string Bilgi = "Filtreleri kullanarak çok boyutlu analiz için raporu düzenleyebilirsiniz. ";
         /// <summary>
-        /// Static, so every instance of this form shares one table, and it stays null until a
-        /// report query first succeeds.
+        /// This form's last report table. It stays null until a report query first succeeds, and
+        /// is null again after one fails.
         /// </summary>
-        public static System.Data.DataTable ds;
+        public System.Data.DataTable ds;
 
         public AnalizEnvanter()
         {
@@ -37,8 +37,7 @@ namespace Fenrorex.EnvanterYonetimi
 
             try
             {
-                // On the first open ds is still null, and the exception is swallowed. Later opens
-                // empty the rows a previous instance left behind.
+                // ds is still null when the form opens, and the exception is swallowed.
                 ds.Rows.Clear();
             }
             catch (Exception)
@@ -54,10 +53,10 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                // DISTINCT merges rows whose selected values are all equal, so the counts and sums
-                // cover distinct combinations, not each record. LEFT JOINs keep items whose lookup
+                // One row per record, so two licences with equal values are both counted and
+                // summed. LEFT JOINs keep items whose lookup
                 // row is missing; those cells come back empty. Soft-deleted rows are excluded.
-                string strsql = "SELECT DISTINCT"
+                string strsql = "SELECT"
                     + "\nTedarikci.tFirmaUnvan [TEDARİKÇİ],"
                     + "\nDepolar.DepoAdi [DEPO ADI],"
                     + "\nYazilimUretici.yuFirmaUnvan [ÜRETİCİ],"
@@ -81,16 +80,16 @@ namespace Fenrorex.EnvanterYonetimi
                     + "\nLEFT JOIN Tedarikci ON Yazilim.tID = Tedarikci.tID"
                     + "\nWHERE (Yazilim.isDeleted = 0)\n";
 
-                // Runs on the worker thread. If the query throws, ds keeps its earlier value,
-                // which may be null or the other report's table.
+                // Runs on the worker thread. If the query throws, ds is emptied and the error is
+                // shown, so no earlier report is shown or exported as this one.
                 ds = Army.SQL().GetDataTable(strsql);
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-
+                ds = null;
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -99,9 +98,9 @@ namespace Fenrorex.EnvanterYonetimi
             try
             {
 
-                // If ds is null this throws, the exception is swallowed, and only the progress
-                // stop below runs. With zero rows the grid keeps whatever it showed before.
-                if (ds.Rows.Count > 0)
+                // A failed query left ds null, and nothing is rebound. An empty result is bound
+                // like any other, so the grid shows this report's columns with no rows.
+                if (ds != null)
                 {
                     // Columns are cleared before rebinding so they regenerate from this table's
                     // aliases. The hardware and software reports share this grid but have
@@ -213,10 +212,10 @@ namespace Fenrorex.EnvanterYonetimi
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-
+                ds = null;
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -224,10 +223,9 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                // The same rules apply as in BWRaporYazilim_RunWorkerCompleted: a null ds or a
-                // missing alias ends the setup silently, and an empty result leaves the grid
-                // unchanged.
-                if (ds.Rows.Count > 0)
+                // The same rules apply as in BWRaporYazilim_RunWorkerCompleted: a null ds rebinds
+                // nothing, a missing alias ends the setup silently, and an empty result is bound.
+                if (ds != null)
                 {
                     RaporGridView.Columns.Clear();
                     RaporGrid.DataSource = ds;
@@ -281,10 +279,10 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDonanimEnvanteri_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            // Both reports write ds, so nothing starts while either of them runs.
+            if (BWRaporDonanim.IsBusy || BWRaporYazilim.IsBusy) return;
             _btnDonanimEnvanteri.Enabled = false;
             RaporIcinGrup.Text = Bilgi + "(Donanım Envanter Analizi)";
-            // A click while this worker is busy starts nothing. The marquee is restarted anyway
-            // and is stopped by the running job's completion.
             if (!BWRaporDonanim.IsBusy)
                 BWRaporDonanim.RunWorkerAsync();
             progress.Stopped = false;
@@ -293,10 +291,9 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazilimEnvanteri_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (BWRaporDonanim.IsBusy || BWRaporYazilim.IsBusy) return;
             _btnYazilimEnvanteri.Enabled = false;
             RaporIcinGrup.Text = Bilgi + "(Yazılım Envanter Analizi)";
-            // A click while this worker is busy starts nothing. The marquee is restarted anyway
-            // and is stopped by the running job's completion.
             if (!BWRaporYazilim.IsBusy)
                 BWRaporYazilim.RunWorkerAsync();
             progress.Stopped = false;
@@ -307,9 +304,8 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                // This checks ds, not the grid, so an empty last result blocks export. A null ds
-                // throws here and nothing happens.
-                if (ds.Rows.Count > 0)
+                // This checks ds, not the grid, so an empty or failed last result blocks export.
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     // Cleared so the previous file name is not offered again.
@@ -327,9 +323,9 @@ namespace Fenrorex.EnvanterYonetimi
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -355,7 +351,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                if (ds.Rows.Count > 0)
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     KaydetDialog.FileName = "";
@@ -372,9 +368,9 @@ namespace Fenrorex.EnvanterYonetimi
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
     }

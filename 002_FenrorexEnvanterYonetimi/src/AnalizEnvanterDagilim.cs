@@ -18,11 +18,10 @@ namespace Fenrorex.EnvanterYonetimi
         public static string Bilgi = "Filtreleri kullanarak çok boyutlu analiz için raporu düzenleyebilirsiniz. ";
 
         /// <summary>
-        /// Static, so every instance of this form shares one table and the last finished query
-        /// replaces it. It stays null until the first query completes, so each check of ds.Rows is
-        /// inside a try.
+        /// This form's last report table. It stays null until the first query completes, and is
+        /// null again after one fails, so each check of ds.Rows is inside a try.
         /// </summary>
-        public static System.Data.DataTable ds;
+        public System.Data.DataTable ds;
 
         private void AnalizZimmet_Load(object sender, EventArgs e)
         {
@@ -32,9 +31,7 @@ namespace Fenrorex.EnvanterYonetimi
             progress.Stopped = true;
             try
             {
-                // Empties the shared table left by an earlier instance, so export and print have
-                // nothing to output until a new query finishes. On first open ds is null and the
-                // exception is ignored.
+                // ds is still null when the form opens, and the exception is ignored.
                 ds.Rows.Clear();
             }
             catch (Exception)
@@ -82,6 +79,8 @@ namespace Fenrorex.EnvanterYonetimi
         private void _btnYazilimDagilim_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 
+            // Both reports write ds, so nothing starts while either of them runs.
+            if (BWYazilimDagilimAnalizi.IsBusy || BWCihazDagilimAnalizi.IsBusy) return;
             _btnYazilimDagilim.Enabled = false;
 
             this.RaporIcinGrup.Text = AnalizEnvanterDagilim.Bilgi + "(Yazılım Envanteri Dağılım Analizi)";
@@ -113,8 +112,10 @@ namespace Fenrorex.EnvanterYonetimi
 
                 ds = Army.SQL().GetDataTable(Sorgu);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ds = null;
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
@@ -122,7 +123,9 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                if (ds.Rows.Count > 0)
+                // A failed query left ds null, and nothing is rebound. An empty result is bound
+                // like any other, so the pivot shows this report with no rows.
+                if (ds != null)
                 {
                     // BeginUpdate/EndUpdate make the rebind and RetrieveFields, which creates one
                     // field per column, happen as one refresh. Field lookups below only work after
@@ -161,9 +164,8 @@ namespace Fenrorex.EnvanterYonetimi
 
             try
             {
-                // Export and print act only when rows exist. A null table throws, and the catch
-                // silently does nothing.
-                if (ds.Rows.Count > 0)
+                // Export and print act only when rows exist. A failed export is reported.
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     // Clearing FileName prevents the previous export's name from being offered
@@ -180,9 +182,9 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -208,7 +210,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                if (ds.Rows.Count > 0)
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     KaydetDialog.FileName = "";
@@ -221,8 +223,9 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -242,6 +245,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnCihazDagilim_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (BWYazilimDagilimAnalizi.IsBusy || BWCihazDagilimAnalizi.IsBusy) return;
             _btnCihazDagilim.Enabled = false;
 
             this.RaporIcinGrup.Text = AnalizEnvanterDagilim.Bilgi + "(Cihaz Envanteri Dağılım Analizi)";
@@ -267,8 +271,10 @@ namespace Fenrorex.EnvanterYonetimi
 
                 ds = Army.SQL().GetDataTable(Sorgu);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ds = null;
+                MessageBox.Show(ex.Message.ToString());
             }
         }
 
@@ -276,7 +282,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                if (ds.Rows.Count > 0)
+                if (ds != null)
                 {
                     this.PivotAnaliz.BeginUpdate();
                     this.PivotAnaliz.DataSource = ds;

@@ -18,11 +18,11 @@ namespace Fenrorex.EnvanterYonetimi
         /// </summary>
         public static string Bilgi = "Filtreleri kullanarak çok boyutlu analiz için raporu düzenleyebilirsiniz. ";
         /// <summary>
-        /// Static, so every open AnalizZimmet shares one table. It stays null until a worker has
-        /// run once. Export, print and both completed handlers read it, so each of them checks the
-        /// row count inside a try.
+        /// This form's last report table. It stays null until a worker has run once, and is null
+        /// again after a query fails. Export, print and both completed handlers read it, so each
+        /// of them checks it inside a try.
         /// </summary>
-        public static DataTable ds;
+        public DataTable ds;
         private string Sorgu = "";
         public AnalizZimmet()
         {
@@ -38,8 +38,7 @@ namespace Fenrorex.EnvanterYonetimi
             // e.g. x = RaporGrid.X + 930 for the designer width of 940.
             RaporGridView.ShowCustomization();
             RaporGridView.CustomizationForm.Location = new Point(RaporGrid.Location.X + RaporGrid.Width - 10, RaporGrid.Location.Y + RaporGrid.Height - 50);
-            // On the first load ds is still null, and the catch turns that into an early return.
-            // Later loads empty the table left by an earlier form.
+            // ds is still null on load, and the catch turns that into an early return.
             try{ds.Rows.Clear();}catch(Exception){ return;}
         }
 
@@ -121,6 +120,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception exc)
             {
+                ds = null;
                 MessageBox.Show(exc.Message.ToString());
             }
         }
@@ -129,10 +129,10 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                // Nothing is rebound when the query returns no rows, so the grid keeps showing the
-                // previous report. A null ds throws here and lands in the empty catch; the marquee
-                // is stopped after the try either way.
-                if (ds.Rows.Count > 0)
+                // A failed query left ds null, and nothing is rebound. An empty result is bound
+                // like any other, so the grid shows this report's columns with no rows. The
+                // marquee is stopped after the try either way.
+                if (ds != null)
                 {
                     // Columns must be cleared before rebinding so the grid generates them from the
                     // new table, because the two reports have different column sets. Every
@@ -321,8 +321,11 @@ namespace Fenrorex.EnvanterYonetimi
                         ")>0) ZimmetliEnvanterAnalizi ORDER BY ZimmetliEnvanterAnalizi.[ZİMMET EVRAK NO] DESC\n";
                 ds = Army.SQL().GetDataTable(Sorgu);
             }
-            catch (Exception)
-            { }
+            catch (Exception exc)
+            {
+                ds = null;
+                MessageBox.Show(exc.Message.ToString());
+            }
 
         }
 
@@ -330,7 +333,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             try
             {
-                if (ds.Rows.Count > 0)
+                if (ds != null)
                 {
                     // Same setup as the unassigned report, plus the assignment date format and
                     // more hidden assignment columns.
@@ -385,8 +388,9 @@ namespace Fenrorex.EnvanterYonetimi
         private void _btnZimmetliEnvanter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // RunWorkerAsync returns immediately, so the button is enabled again before the query
-            // finishes. The worker must not be busy: RunWorkerAsync throws
-            // InvalidOperationException if it is, and nothing here catches it.
+            // finishes. Nothing starts while either report runs: RunWorkerAsync would throw on a
+            // busy worker, and two reports would write ds at once.
+            if (BWZimmetliUrunler.IsBusy || BWZimmetsizUrunler.IsBusy) return;
             _btnZimmetliEnvanter.Enabled = false;
             RaporIcinGrup.Text = Bilgi + "(Zimmetli Envanter Analizi)";
             BWZimmetliUrunler.RunWorkerAsync();
@@ -397,6 +401,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnZimmetsizEnvanter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (BWZimmetliUrunler.IsBusy || BWZimmetsizUrunler.IsBusy) return;
             _btnZimmetsizEnvanter.Enabled = false;
             RaporIcinGrup.Text = Bilgi + "(Zimmetsiz Envanter Analizi)";
             BWZimmetsizUrunler.RunWorkerAsync();
@@ -411,7 +416,7 @@ namespace Fenrorex.EnvanterYonetimi
                 // The export writes from the grid view, not from ds, so the file reflects the
                 // view's grouping, filters and visible columns. The row count only checks that a
                 // report has been loaded.
-                if (ds.Rows.Count > 0)
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     // Cleared so the dialog does not propose the last saved file. RestoreDirectory
@@ -427,8 +432,8 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                 }
             }
-            catch (Exception)
-            { return; }
+            catch (Exception ex)
+            { MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void _btnYazdir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -454,7 +459,7 @@ namespace Fenrorex.EnvanterYonetimi
             try
             {
                 // Same flow as the Excel export, with a PDF filter.
-                if (ds.Rows.Count > 0)
+                if (ds != null && ds.Rows.Count > 0)
                 {
                     KaydetDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     KaydetDialog.FileName = "";
@@ -468,8 +473,8 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                 }
             }
-            catch (Exception)
-            { return; }
+            catch (Exception ex)
+            { MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         

@@ -83,9 +83,9 @@ namespace Fenrorex.Tests
         /// Answers the program's save dialog with a new file under /tmp, presses the button, returns the file. Mono's
         /// file dialog is not a modal form Ui answers, so a timer of its own answers it.
         /// </summary>
-        static string Save(Form form, string button, string ext)
+        static string Save(Form form, string button, string ext, string folder = "/tmp")
         {
-            string path = "/tmp/Analiz-" + button + "." + ext;
+            string path = folder + "/Analiz-" + button + "." + ext;
             File.Delete(path);
             Action<Form> answer = f =>
             {
@@ -100,8 +100,31 @@ namespace Fenrorex.Tests
                 timer.Start();
                 Ui.Call(form, button + "_ItemClick", null, null);
             }
-            Assert.True(File.Exists(path), path);
+            Assert.Equal(folder == "/tmp", File.Exists(path));
             return path;
+        }
+
+        /// <summary>Runs a report with every row of a table soft-deleted, then brings the rows back.</summary>
+        static void Hidden(string table, Action run)
+        {
+            Army.SQL().cmd("UPDATE " + table + " SET isDeleted=1");
+            try { run(); }
+            finally { Army.SQL().cmd("UPDATE " + table + " SET isDeleted=0"); }
+        }
+
+        /// <summary>Runs a report while the database cannot be opened: the user is told why.</summary>
+        static void Failing(Form form, string button)
+        {
+            Ui.Messages.Clear();
+            Army.SQLVeritabani = "FenrorexYok";
+            try { Run(form, button); }
+            finally { Army.SQLVeritabani = "FenrorexAnaliz"; }
+            Assert.Contains(Ui.Messages, m => m.Contains("Cannot open database \"FenrorexYok\""));
+        }
+
+        static string[] Headers(Control grid)
+        {
+            return ((DataGridView)grid.Controls[0]).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
         }
 
         /// <summary>The print preview window the toolbar's print button opens (no printer here: pages as images).</summary>
@@ -173,6 +196,38 @@ namespace Fenrorex.Tests
         }
 
         [Fact]
+        public void EnvanterAnaliziHerKaydiSayarBosVeHataliSonucuEskiRaporlaKaristirmaz()
+        {
+            Seed();
+            var form = Ui.Show(new AnalizEnvanter());
+            var grid = Ui.Field<Control>(form, "RaporGrid");
+            Run(form, "_btnDonanimEnvanteri");
+            // A second analysis window leaves this one's report alone.
+            Ui.Show(new AnalizEnvanter()).Close();
+            Assert.Equal(3, Rows(grid).Count(r => r[0] == "Row"));
+
+            // Two volume licences with equal values are two licences.
+            Army.SQL().cmd(Yazilim("VLK", 1).Replace("'OEM'", "'VLK/OPEN (Çok Cihaz İçin)'"));
+            Army.SQL().cmd(Yazilim("VLK", 1).Replace("'OEM'", "'VLK/OPEN (Çok Cihaz İçin)'"));
+            try
+            {
+                Run(form, "_btnYazilimEnvanteri");
+                Assert.Equal(new[] { "LIS1", "LIS2", "VLK", "VLK" }, Rows(grid).Where(r => r[0] == "Row").Select(r => r[7]).OrderBy(x => x));
+                Assert.Contains("Toplam = 1.200,00", Rows(grid).Last());
+            }
+            finally { Army.SQL().cmd("DELETE FROM Yazilim WHERE LisansNo='VLK'"); }
+
+            // No devices: the device report shows its own columns with no rows, not the licences.
+            Hidden("Cihaz", () => Run(form, "_btnDonanimEnvanteri"));
+            Assert.Contains("SERİ NO/IMEI", Headers(grid));
+            Assert.DoesNotContain(Rows(grid), r => r[0] == "Row");
+
+            Failing(form, "_btnYazilimEnvanteri");
+            Failing(form, "_btnDonanimEnvanteri");
+            form.Close();
+        }
+
+        [Fact]
         public void DagilimPivotuPersonelBasinaAdetleriToplar()
         {
             Seed();
@@ -195,6 +250,16 @@ namespace Fenrorex.Tests
             Assert.Equal("Genel Toplam|1,00", Cell(xlsx.Last(), "PERSONEL") + "|" + Cell(xlsx.Last(), "Adet"));
             Assert.Contains("(Genel Toplam)", File.ReadAllText(Save(form, "_btnPdfOlarakKaydet", "pdf")));
             Assert.Equal("Baskı Önizleme", Preview(form).Text);
+
+            // A file that cannot be written is reported, not passed over.
+            foreach (var b in new[] { "_btnExceleAktar|xlsx", "_btnPdfOlarakKaydet|pdf" })
+            {
+                Save(form, b.Split('|')[0], b.Split('|')[1], "/proc");
+                Assert.Contains(Ui.Messages, m => m.StartsWith("Hata Mesajı:"));
+                Ui.Messages.Clear();
+            }
+            Failing(form, "_btnYazilimDagilim");
+            Failing(form, "_btnCihazDagilim");
             form.Close();
         }
 
@@ -205,8 +270,12 @@ namespace Fenrorex.Tests
             var form = Ui.Show(new AnalizZimmet());
             var grid = Ui.Field<Control>(form, "RaporGrid");
             var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "RaporGridView");
+            // While a report runs, a second click of it or of the other report starts nothing.
+            Ui.Call(form, "_btnZimmetsizEnvanter_ItemClick", null, null);
+            Ui.Call(form, "_btnZimmetsizEnvanter_ItemClick", null, null);
+            Run(form, "_btnZimmetliEnvanter");
+            Assert.EndsWith("(Zimmetsiz Envanter Analizi)", Ui.Field<Control>(form, "RaporIcinGrup").Text);
             // Device 3 was handed back (1 - 1 = 0), so it is unassigned again; device 1 and licence 1 are Ali's.
-            Run(form, "_btnZimmetsizEnvanter");
             var rows = Rows(grid);
             Assert.Equal(new[] { "Cihaz/Envanteri|3|SN3", "Cihaz/Envanteri|2|SN2", "Yazılım/Envanteri|2|LIS2" }, rows.Where(r => r[0] == "Row").Select(r => r[1] + "|" + r[2] + "|" + r[8]));
             Assert.Equal(new[] { "Toplam = 3,00", "Toplam = 450,00" }, rows.Last().Where(c => c.Length > 0).Skip(1));
@@ -222,6 +291,13 @@ namespace Fenrorex.Tests
 
             var xlsx = Xlsx(Save(form, "_btnExceleAktar", "xlsx"));
             Assert.Equal(new[] { "SN1|100", "LIS1|250" }, xlsx.Skip(1).Take(2).Select(r => Cell(r, "SERI/IMEI/LISANS") + "|" + Cell(r, "ZİMMET DEĞERİ")));
+
+            // With no documents nothing is assigned: the assigned report shows no rows, not the unassigned ones.
+            Run(form, "_btnZimmetsizEnvanter");
+            Hidden("ZimmetHKutuk", () => Run(form, "_btnZimmetliEnvanter"));
+            Assert.Contains("ZİMMET EVRAK NO", Headers(grid));
+            Assert.DoesNotContain(Rows(grid), r => r[0] == "Row");
+            Failing(form, "_btnZimmetliEnvanter");
             form.Close();
         }
     }

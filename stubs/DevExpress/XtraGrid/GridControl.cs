@@ -74,7 +74,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; }
         public GridControl GridControl { get; set; }
 
-        internal virtual void Bind(DataTable table) { Table = table; Changed(); }
+        /// <summary>Shows the table, and again whenever its rows change, as a bound grid does.</summary>
+        internal virtual void Bind(DataTable table)
+        {
+            if (Table != null) Table.DefaultView.ListChanged -= TableChanged;
+            Table = table;
+            if (Table != null) Table.DefaultView.ListChanged += TableChanged;
+            Changed();
+        }
+
+        void TableChanged(object sender, ListChangedEventArgs e) { Changed(); }
         internal abstract ShownTable Shown();
         internal void Changed() { GridControl?.Schedule(); }
         public void BeginInit() { }
