@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Fenrorex.Data;
@@ -119,7 +120,7 @@ namespace Fenrorex.EnvanterYonetimi
                                 this._txtAdSoyadString.Text.ToString().Replace("'", "''") + "', '" +
                                 this._txtKullaniciAdiString.Text.ToString().Replace("'", "''") + "', '" +
                                 _parola.Replace("'", "''") + "',Convert(datetime,'" +
-                                DateTime.Now + "',104),'" +
+                                DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),'" +
                                 _cbYetkiInt.Items[_Yetki].ToString() + "' )");
 
                             this.formuTemizle();
@@ -135,12 +136,13 @@ namespace Fenrorex.EnvanterYonetimi
                                 MessageBox.Show("Seçtiğiniz kullanıcı adı farklı bir kullanıcıya tanımlı.\nLütfen Farklı bir Kullanıcı Adı seçiniz.", "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
-                            _parola = Hash.ComputeHash(_parola, "SHA1", null);
+                            // The password boxes are not filled on load: left empty, the stored password stays.
+                            _parola = _parola == "" ? "Parola" : "'" + Hash.ComputeHash(_parola, "SHA1", null).Replace("'", "''") + "'";
                             Army.SQL().cmd("Update Kullanici Set AdSoyad='" +
                                 this._txtAdSoyadString.Text.ToString().Replace("'", "''") + "',kAdi='" +
-                                this._txtKullaniciAdiString.Text.ToString().Replace("'", "''") + "', Parola='" +
-                                _parola.Replace("'", "''") + "',UpdateDate=Convert(datetime,'" +
-                                DateTime.Now + "',104),Yetki='" +
+                                this._txtKullaniciAdiString.Text.ToString().Replace("'", "''") + "', Parola=" +
+                                _parola + ",UpdateDate=Convert(datetime,'" +
+                                DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),Yetki='" +
                                 this._cbYetkiInt.Items[this._cbYetkiString.SelectedIndex].ToString() + "'   where kID=" +
                                 KayID);
 

@@ -63,6 +63,7 @@ namespace Fenrorex.EnvanterYonetimi
 				{
 					MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					Close();
+					return;
 				}
 			}
 			Temizle();
@@ -132,7 +133,7 @@ namespace Fenrorex.EnvanterYonetimi
 				MessageBox.Show("Kur 0.1'den küçük değer alamaz!", "Eksik Veri", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				_txtKurMoney.Focus();
 			}
-			else if (double.Parse(_txtKurMoney.Text) < 0.1)
+			else if (!double.TryParse(_txtKurMoney.Text, out double kurDegeri) || kurDegeri < 0.1)
 			{
 				MessageBox.Show("Kur 0.1'den küçük değer alamaz!", "Eksik Veri", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				_txtKurMoney.Focus();

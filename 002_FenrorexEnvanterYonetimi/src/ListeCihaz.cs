@@ -27,6 +27,7 @@ namespace Fenrorex.EnvanterYonetimi
         /// </summary>
         public void CihazYukle(string Ara)
         {
+            Army.EventConfirm = false;
             string komut = "SELECT c.cID, ct.ChzTur, cm.ChzMarka, cmd.ChzModel, c.SeriNoIMEI, c.ServisTag, c.cAlimTarihi, t.tFirmaUnvan, d.DepoAdi\n" +
                             "FROM Cihaz AS c\n" +
                             "LEFT JOIN CihazTur AS ct ON c.ctID = ct.ctID\n" +

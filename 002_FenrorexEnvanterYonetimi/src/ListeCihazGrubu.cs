@@ -29,6 +29,7 @@ namespace Fenrorex.EnvanterYonetimi
         #region ADO Methods
         public void ChzTurYukle()
         {
+            Army.EventConfirm = false;
             // Column order must match the list, because column 0 (ctID) is parsed back as the
             // record id.
             string SQLStr = "Select \nctID,\nChzTur \nfrom CihazTur \nwhere isDeleted=0";

@@ -228,6 +228,7 @@ namespace Fenrorex.EnvanterYonetimi
         
         public void ChzMarkaYukle()
         {
+            Army.EventConfirm = false;
             _lwCihazMarkalari.Items.Clear();
 
             DataTable chzmarkatable = Army.SQL().GetDataTable("Select * from CihazMarka where isDeleted=0");

@@ -31,6 +31,7 @@ namespace Fenrorex.EnvanterYonetimi
         /// </summary>
         public void CihazModelYukle()
         {
+            Army.EventConfirm = false;
             // Lists undeleted models whose brand name starts with Filtre; an empty Filtre matches
             // every brand. Models without a brand drop out, since a NULL ChzMarka never matches
             // LIKE. Single quotes are doubled to stay inside the SQL literal, e.g. A'B becomes

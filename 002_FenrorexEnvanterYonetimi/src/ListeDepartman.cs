@@ -20,6 +20,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void DepListYukle()
         {
+            Army.EventConfirm = false;
             string cmd = "Select \n"
                    + "dID,\n"
                    + "DepAdi\n"

@@ -17,6 +17,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void DepoYukle()
         {
+            Army.EventConfirm = false;
             _lwDepolar.Items.Clear();
             string strSql = @"SELECT 
 Depolar.id [id],

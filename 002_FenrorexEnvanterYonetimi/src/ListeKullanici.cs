@@ -15,6 +15,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void KullaniciYukle()
         {
+            Army.EventConfirm = false;
             // Column order must match the six ListView columns and rr[0]..rr[5] below; kID must
             // stay first because the edit, delete and select handlers parse it back from the first
             // column's text. Yetki 1 shows as "Yönetici", any other value as "Kullanıcı".

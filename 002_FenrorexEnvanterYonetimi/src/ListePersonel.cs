@@ -18,6 +18,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void PersonelYukle()
         {
+            Army.EventConfirm = false;
             // Left join keeps staff with no department; DepAdi then comes back as DBNull and shows
             // as an empty cell.
             string SQL = @"Select 

@@ -19,6 +19,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void TedarikciYukle()
         {
+            Army.EventConfirm = false;
             string sqlSTR;
             sqlSTR = "Select " +
                     "t.tID," +

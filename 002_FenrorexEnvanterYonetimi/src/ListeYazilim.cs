@@ -27,6 +27,7 @@ namespace Fenrorex.EnvanterYonetimi
         /// </summary>
         public void YazilimYukle(string Ara)
         {
+            Army.EventConfirm = false;
             string komut = "SELECT y.yID, yu.yuFirmaUnvan, yi.yiAdi, ys.ySurum, y.LisTuru, y.LisansNo, y.EnvanterGirisTarihi, y.LisBasTarih, y.LisBitTarih, d.DepoAdi\n" +
                             "FROM Yazilim AS y\n" +
                             "LEFT JOIN YazilimUretici AS yu ON y.yuID = yu.yuID\n" +

@@ -224,6 +224,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void YazilimIsimYukle()
         {
+            Army.EventConfirm = false;
             string sSQL = "Select yiID,yiAdi \nfrom YazilimIsim \nwhere isDeleted=0";
 
             _lwYazilimIsimListesi.Items.Clear();

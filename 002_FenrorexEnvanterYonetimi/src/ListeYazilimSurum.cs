@@ -14,6 +14,7 @@ namespace Fenrorex.EnvanterYonetimi
         public string Filtre = "";
 
         public void YazilimSurumYukle() {
+             Army.EventConfirm = false;
              string SqlSorgu = @"SELECT
 ys.ysID [ID],
 ys.ySurum [Sürüm],

@@ -20,6 +20,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void YazilimUreticiYukle()
         {
+            Army.EventConfirm = false;
             string StrSQL = "Select \nyuID,\nyuFirmaUnvan,\nAdres,\nTel1,\nTel2,\nFax,\nEmail \nfrom YazilimUretici \nwhere isDeleted=0";
             // Clear first so a reload replaces rows instead of appending duplicates.
             _lwYazilimUreticileri.Items.Clear();
@@ -55,6 +56,7 @@ namespace Fenrorex.EnvanterYonetimi
             FormYazilimUretici kf = new FormYazilimUretici();
             kf.KayID = int.Parse(_lwYazilimUreticileri.SelectedItems[0].SubItems[0].Text);
             kf.ShowDialog();
+            kf.Dispose();
             // Reloads whether or not the edit dialog saved anything.
             YazilimUreticiYukle();
         }

@@ -17,6 +17,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void YetkiliYukle()
         {
+            Army.EventConfirm = false;
             string sorgu = @"Select 
 yetID,
 yetAdSoyad,

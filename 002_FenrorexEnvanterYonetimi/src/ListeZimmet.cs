@@ -29,6 +29,7 @@ namespace Fenrorex.EnvanterYonetimi
             p.EvrakCinsi = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[1].Text);
             p.KayID = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text);
             p.ShowDialog();
+            p.Dispose();
             ZimmetYukle(ListeFiltre);
         }
         
@@ -45,6 +46,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void ZimmetYukle(string filtre)
         {
+            Army.EventConfirm = false;
             _lwZimmetEvraklari.Items.Clear();
             _lwSecilenZimmetEvrakDetay.Items.Clear();
             string aranan = (ListeFiltre ?? "").Replace("'", "''");
@@ -109,7 +111,7 @@ ZimmetKutuk.EvrakDate [Evrak Tarihi],
 (Personel.Ad + ' ' + Personel.Soyad) [Ad, Soyad],
 Departman.DepAdi [Departman],
 Personel.Gorev [Görev],
-(SELECT COUNT(*) FROM ZimmetHDetay zh WHERE zh.zID=ZimmetKutuk.zID)[Ürün Adeti],
+(SELECT COUNT(*) FROM ZimmetHDetay zh WHERE zh.zID=ZimmetKutuk.zID AND zh.isDeleted=0)[Ürün Adeti],
 ((CASE WHEN TotalDegerCihaz.Maliyet IS NULL THEN 0 ELSE TotalDegerCihaz.Maliyet END)+(CASE WHEN TotalDegerYazilim.Maliyet IS NULL THEN 0 ELSE TotalDegerYazilim.Maliyet END)) [Maliyet],
 ((CASE WHEN TotalDegerCihaz.ZimmetDegeri IS NULL THEN 0 ELSE TotalDegerCihaz.ZimmetDegeri END)+(CASE WHEN TotalDegerYazilim.ZimmetDegeri IS NULL THEN 0 ELSE TotalDegerYazilim.ZimmetDegeri END)) [Zimmet Değeri]
 FROM ZimmetHKutuk ZimmetKutuk
@@ -118,11 +120,11 @@ LEFT JOIN Departman ON Personel.dID = Departman.dID
 LEFT JOIN (SELECT ZimmetHDetay.zID, SUM(Cihaz.Maliyet)[Maliyet], SUM(Cihaz.ZimmetDegeri)[ZimmetDegeri]
 FROM Cihaz LEFT JOIN
 ZimmetHDetay ON Cihaz.cID = ZimmetHDetay.UrunID
-WHERE (ZimmetHDetay.UrunTipi = 1) GROUP BY ZimmetHDetay.zID) TotalDegerCihaz ON TotalDegerCihaz.zID = ZimmetKutuk.zID
+WHERE (ZimmetHDetay.UrunTipi = 1) AND (ZimmetHDetay.isDeleted = 0) GROUP BY ZimmetHDetay.zID) TotalDegerCihaz ON TotalDegerCihaz.zID = ZimmetKutuk.zID
 LEFT JOIN (SELECT ZimmetHDetay.zID, SUM(Yazilim.Maliyet)[Maliyet], SUM(Yazilim.ZimmetDegeri)[ZimmetDegeri]
 FROM Yazilim LEFT JOIN
 ZimmetHDetay ON Yazilim.yID = ZimmetHDetay.UrunID
-WHERE (ZimmetHDetay.UrunTipi = 2) GROUP BY ZimmetHDetay.zID) TotalDegerYazilim ON TotalDegerYazilim.zID = ZimmetKutuk.zID
+WHERE (ZimmetHDetay.UrunTipi = 2) AND (ZimmetHDetay.isDeleted = 0) GROUP BY ZimmetHDetay.zID) TotalDegerYazilim ON TotalDegerYazilim.zID = ZimmetKutuk.zID
 WHERE ZimmetKutuk.isDeleted=0
 " + sqlzDetayFilter;
             textBox1.Text = query;
@@ -164,7 +166,7 @@ left join Cihaz c on zd.UrunID=c.cID
 left join CihazTur ct on c.ctID=ct.ctID
 left join CihazMarka cm on c.cmID=cm.cmID
 left join CihazModel cmd on c.cmdID=cmd.cmdID 
-where zd.zID=" + _lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text + @" AND zd.UrunTipi=1
+where zd.zID=" + _lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text + @" AND zd.UrunTipi=1 AND zd.isDeleted=0
 UNION ALL
 SELECT
 zd.zdID [ID],
@@ -183,7 +185,7 @@ left join Yazilim y on zd.UrunID=y.yID
 left join YazilimUretici yu on y.yuID=yu.yuID
 left join YazilimIsim yi on y.yiID=yi.yiID
 left join YazilimSurum ys on y.ysID=ys.ysID 
-where zd.zID=" + _lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text + @" AND zd.UrunTipi=2
+where zd.zID=" + _lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text + @" AND zd.UrunTipi=2 AND zd.isDeleted=0
 ) Zimmet
 ORDER BY Zimmet.ID
 ";

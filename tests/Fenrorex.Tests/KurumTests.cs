@@ -91,6 +91,7 @@ namespace Fenrorex.Tests
             Menu(list, "_lwPersonelListesi", "Ayşe|Yılmaz", "silToolStripMenuItem_Click");
             Assert.Empty(Rows(list, "_lwPersonelListesi"));
             Assert.Contains("Seçilen Personel Silindi.", Ui.Messages);
+            Assert.False(Army.EventConfirm);
             list.Close();
         }
 
@@ -233,6 +234,10 @@ namespace Fenrorex.Tests
             Ui.Click(form, "_btnKaydet");
             Assert.Contains("Kur 0.1'den küçük değer alamaz!", Ui.Messages);
             Assert.Single(Rows(form, "_lwParaBirimleri"));
+            Ui.Messages.Clear();
+            Ui.SetText(form, "_txtKurMoney", "otuz");
+            Ui.Click(form, "_btnKaydet");
+            Assert.Contains("Kur 0.1'den küçük değer alamaz!", Ui.Messages);
 
             Ui.SetText(form, "_txtKurMoney", "35,25");
             Ui.Field<CheckBox>(form, "_cbisDefault").Checked = true;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Fenrorex.Data;
 using Fenrorex.EnvanterYonetimi;
 using Xunit;
 
@@ -16,14 +17,14 @@ namespace Fenrorex.Tests
         public void UserIsSavedADuplicateNameRefusedThenEditedSearchedAndDeleted()
         {
             TestDb.Use(Db);
-            string name = "Ayşe Kaya";
+            string name = "Ayşe Kaya", parola = "1";
             Ui.Reset(f =>
             {
                 if (f is PopupAreYouSure) { Ui.Click(f, "_btnEvet"); return; }
                 Ui.SetText(f, "_txtAdSoyadString", name);
                 Ui.SetText(f, "_txtKullaniciAdiString", "ayse");
-                Ui.SetText(f, "_txtSifreString", "1");
-                Ui.SetText(f, "_txtSifreTekrarString", "1");
+                Ui.SetText(f, "_txtSifreString", parola);
+                Ui.SetText(f, "_txtSifreTekrarString", parola);
                 Ui.Field<ComboBox>(f, "_cbYetkiString").SelectedIndex = 1;
                 Ui.Click(f, "_btnKaydet");
             });
@@ -35,9 +36,12 @@ namespace Fenrorex.Tests
             Assert.Contains("Seçtiğiniz kullanıcı adı farklı bir kullanıcıya tanımlı.\nLütfen Farklı bir Kullanıcı Adı seçiniz.", Ui.Messages);
             Assert.Null(Row(list, "Başka"));
 
+            // The edit leaves the password boxes empty, as they open: the stored password stays.
             name = "Ayşe Demir";
+            parola = "";
             Row(list, "Ayşe Kaya").Selected = true;
             Ui.Call(list, "düzenleToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(Hash.VerifyHash("1", "SHA1", Army.SQL().GetDataCell("Select Parola from Kullanici where kAdi='ayse'")));
             Ui.SetText(list, "_txtAraString", "Demir");
             Ui.Click(list, "_btnAra");
             Assert.Equal("ayse", Row(list, "Ayşe Demir").SubItems[2].Text);
@@ -47,6 +51,7 @@ namespace Fenrorex.Tests
             Ui.Call(list, "silToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Null(Row(list, "Ayşe Demir"));
             Assert.Equal("1", Army.SQL().GetDataCell("Select count(*) from Kullanici where kAdi='ayse' and isDeleted=1"));
+            Assert.False(Army.EventConfirm);
             list.Close();
         }
 
@@ -85,7 +90,7 @@ namespace Fenrorex.Tests
         /// One list screen as a user runs it: Yeni opens the editor, which saves two records
         /// (one per Kaydet); Düzenle renames the first; Ara finds it; Sil removes it after Evet;
         /// a pick by double-click returns the second one's id. A picker opened by the editor
-        /// gets the row named pick.
+        /// gets the row named pick. Neither that pick nor the Evet is taken as a pick of the list.
         /// </summary>
         static void Cycle(Form list, Action<Form, string> fill, string name, string pick = null)
         {
@@ -106,6 +111,7 @@ namespace Fenrorex.Tests
             Row(list, name).Selected = true;
             Ui.Call(list, "düzenleToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Null(Row(list, name));
+            Assert.False(Army.EventConfirm);
             Ui.SetText(list, "_txtAraString", "Yeni");
             Ui.Click(list, "_btnAra");
             Assert.Equal(name + " Yeni", Lv(list).Items.Cast<ListViewItem>().Single().SubItems[1].Text);
@@ -114,6 +120,7 @@ namespace Fenrorex.Tests
             Ui.Call(list, "silToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Null(Row(list, name + " Yeni"));
             Assert.NotNull(Row(list, name + " 2"));
+            Assert.False(Army.EventConfirm);
 
             list.GetType().GetField("ForSelection").SetValue(list, true);
             int id = int.Parse(Row(list, name + " 2").Text);
