@@ -56,6 +56,7 @@ namespace Fenrorex.EnvanterYonetimi
                 {
                     MessageBox.Show("Hata Mesajı:\n" + err.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Close();
+                    return;
                 }
             }
 
@@ -239,10 +240,10 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     else
                     {
-                        // Style 104 in Convert reads dd.mm.yyyy, so the text from
-                        // DateTime.ToString() in the current culture must come out in that order.
+                        // Style 104 in Convert reads dd.mm.yyyy, so the date is written in that
+                        // order whatever the current culture.
                         // After the insert the form clears and stays open, and KayID stays zero.
-                        Army.SQL().cmd("Insert Cihaz(ctID,cmID,cmdID,SeriNoIMEI,ServisTag,cAlimTarihi,tID,Aciklama,Maliyet,ZimmetDegeri,MaliyetDoviz,ZimmetDegeriDoviz,DepoId) values('" + IdMetni(_txtCihazTuruInt.Text) + "','" + IdMetni(_txtCihazMarkaInt.Text) + "','" + IdMetni(_txtCihazModelInt.Text) + "','" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "','" + _txtServisTagString.Text.ToString().Replace("'", "''") + "',Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString() + "',104)," + IdMetni(_txtTedarikciFirmaInt.Text) + ",'" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "'," + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + "," + SayiMetni(_txtZimmetDegeriMoney.Text.ToString()) + ",'" + _txtMaliyetDoviz.Text.ToString().Replace("'", "''") + "','" + _txtZimmetDegeriDoviz.Text.ToString().Replace("'", "''") + "'," + IdMetni(_txtDepoInt.Text.ToString()) + ")");
+                        Army.SQL().cmd("Insert Cihaz(ctID,cmID,cmdID,SeriNoIMEI,ServisTag,cAlimTarihi,tID,Aciklama,Maliyet,ZimmetDegeri,MaliyetDoviz,ZimmetDegeriDoviz,DepoId) values('" + IdMetni(_txtCihazTuruInt.Text) + "','" + IdMetni(_txtCihazMarkaInt.Text) + "','" + IdMetni(_txtCihazModelInt.Text) + "','" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "','" + _txtServisTagString.Text.ToString().Replace("'", "''") + "',Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104)," + IdMetni(_txtTedarikciFirmaInt.Text) + ",'" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "'," + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + "," + SayiMetni(_txtZimmetDegeriMoney.Text.ToString()) + ",'" + _txtMaliyetDoviz.Text.ToString().Replace("'", "''") + "','" + _txtZimmetDegeriDoviz.Text.ToString().Replace("'", "''") + "'," + IdMetni(_txtDepoInt.Text.ToString()) + ")");
 
                         formuTemizle();
                     }
@@ -258,7 +259,7 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     else
                     {
-                        Army.SQL().cmd("Update Cihaz Set ctID='" + IdMetni(_txtCihazTuruInt.Text) + "', cmID='" + IdMetni(_txtCihazMarkaInt.Text) + "', cmdID='" + IdMetni(_txtCihazModelInt.Text) + "', SeriNoIMEI='" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "', ServisTag='" + _txtServisTagString.Text.ToString().Replace("'", "''") + "', cAlimTarihi=Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString() + "',104), tID='" + IdMetni(_txtTedarikciFirmaInt.Text) + "', Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',Maliyet=" + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + ",ZimmetDegeri="
+                        Army.SQL().cmd("Update Cihaz Set ctID='" + IdMetni(_txtCihazTuruInt.Text) + "', cmID='" + IdMetni(_txtCihazMarkaInt.Text) + "', cmdID='" + IdMetni(_txtCihazModelInt.Text) + "', SeriNoIMEI='" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "', ServisTag='" + _txtServisTagString.Text.ToString().Replace("'", "''") + "', cAlimTarihi=Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104), tID='" + IdMetni(_txtTedarikciFirmaInt.Text) + "', Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',Maliyet=" + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + ",ZimmetDegeri="
                     + SayiMetni(_txtZimmetDegeriMoney.Text.ToString()) + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.ToString().Replace("'", "''") + "',ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.ToString().Replace("'", "''") + "',DepoId=" + IdMetni(_txtDepoInt.Text.ToString()) + " where cID=" + KayID);
                         MessageBox.Show("Kayıt {" + this.KayID + "} Güncellendi.");
                         
@@ -448,9 +449,6 @@ namespace Fenrorex.EnvanterYonetimi
                     // data source the report file refers to.
                     data.TableName = "Etiket";
 
-                    FReport.RegisterData(data, "Etiket");
-                    FReport.GetDataSource("Etiket").Enabled = true;
-
                     // The single & evaluates both sides, so File.Exists runs even when the setting
                     // is empty. Without a file the designer still opens with the data registered
                     // on a new report.
@@ -459,6 +457,9 @@ namespace Fenrorex.EnvanterYonetimi
                         FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
                     }
 
+
+                    FReport.RegisterData(data, "Etiket");
+                    FReport.GetDataSource("Etiket").Enabled = true;
 
                     FReport.Design();
                     break;
@@ -506,11 +507,11 @@ namespace Fenrorex.EnvanterYonetimi
 
                         data.TableName = "Etiket";
 
+                        FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
+
+
                         FReport.RegisterData(data, "Etiket");
                         FReport.GetDataSource("Etiket").Enabled = true;
-
-
-                        FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
 
 
                         FReport.Show();
@@ -560,11 +561,11 @@ namespace Fenrorex.EnvanterYonetimi
 
                         data.TableName = "Etiket";
 
+                        FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
+
+
                         FReport.RegisterData(data, "Etiket");
                         FReport.GetDataSource("Etiket").Enabled = true;
-
-
-                        FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
 
 
                         FReport.Print();

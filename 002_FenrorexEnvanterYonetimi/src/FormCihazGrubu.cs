@@ -71,6 +71,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             ListeCihazGrubu lst = new ListeCihazGrubu();
             lst.ShowDialog();
+            lst.Dispose();
         }
     }
 }

@@ -175,6 +175,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             ListeCihazMarka _ListeCihazMarka = new ListeCihazMarka();
             _ListeCihazMarka.ShowDialog();
+            _ListeCihazMarka.Dispose();
         }
         private void _btnKapat_Click(object sender, EventArgs e)
         {

@@ -220,6 +220,7 @@ namespace Fenrorex.EnvanterYonetimi
             ListeCihazMarka liste = new ListeCihazMarka();
             liste.ForSelection = true;
             liste.ShowDialog();
+            liste.Dispose();
             if (Army.EventConfirm == true)
             {
                 _txtMarkaInt.Text = Army.SecilenID.ToString();
@@ -281,6 +282,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             ListeCihazModel liste = new ListeCihazModel();
             liste.ShowDialog();
+            liste.Dispose();
         }
     }
 }

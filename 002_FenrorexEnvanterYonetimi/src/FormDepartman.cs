@@ -78,6 +78,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             ListeDepartman liste= new ListeDepartman();
             liste.ShowDialog();
+            liste.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -7,6 +7,7 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using System.Data;
+using System.Globalization;
 
 namespace Fenrorex.EnvanterYonetimi
 {
@@ -153,15 +154,15 @@ namespace Fenrorex.EnvanterYonetimi
                 switch (KayID)
 				{
 					case 0:
-						// Style 104 reads dd.mm.yyyy, so DateTime.Now must print in that order
-						// under the running culture. Single quotes are doubled so the text stays
+						// Style 104 reads dd.mm.yyyy, so DateTime.Now is printed in that order
+						// whatever the running culture. Single quotes are doubled so the text stays
 						// inside its SQL literal.
 						sqlCode = 
 							"INSERT INTO Depolar (CreateDate,CreateUser,UpdateDate,UpdateUser,DepoAdi,Aciklama,Adres,Telefon,Fax,Email,YetkiliId) \n"+
 							"VALUES(\n"+
-							"Convert(datetime,'" + System.DateTime.Now + "',104),\n"+
+							"Convert(datetime,'" + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"+
 							Army.ActiveUserId + ",\n"+
-							"Convert(datetime,'" + System.DateTime.Now + "',104),\n"+
+							"Convert(datetime,'" + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"+
 							Army.ActiveUserId + ",\n"+
 							"'" + _txtDepoAdiString.Text.ToString().Replace("'", "''")+ "',\n"+
 							"'" + _txtAciklamaString.Text.ToString().Replace("'", "''")+ "',\n"+
@@ -178,7 +179,7 @@ namespace Fenrorex.EnvanterYonetimi
 					default:
 						sqlCode =
 							"UPDATE Depolar SET\n"+
-							"UpdateDate=Convert(datetime,'" + System.DateTime.Now + "',104),\n"+
+							"UpdateDate=Convert(datetime,'" + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"+
 							"UpdateUser=" + Army.ActiveUserId + ",\n"+
 							"DepoAdi='" + _txtDepoAdiString.Text.ToString().Replace("'", "''")+ "',\n"+
 							"Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''")+ "',\n"+

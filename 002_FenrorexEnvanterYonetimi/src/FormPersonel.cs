@@ -56,6 +56,7 @@ namespace Fenrorex.EnvanterYonetimi
             ListeDepartman ld = new ListeDepartman();
             ld.ForSelection = true;
             ld.ShowDialog();
+            ld.Dispose();
             if (Army.EventConfirm)
             {
                 _txtDepartmanInt.Text = Army.SecilenID.ToString();
@@ -122,6 +123,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             ListePersonel lp = new ListePersonel();
             lp.ShowDialog();
+            lp.Dispose();
         }
         }
         }

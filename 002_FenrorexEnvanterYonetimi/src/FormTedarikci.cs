@@ -63,6 +63,7 @@ namespace Fenrorex.EnvanterYonetimi {
             ListeYetkili frm = new ListeYetkili();
             frm.ForSelection = true;
             frm.ShowDialog();
+            frm.Dispose();
 
             if (Army.EventConfirm) {
                 _txtYetkiliInt.Text = Army.SecilenID.ToString();
@@ -118,6 +119,7 @@ namespace Fenrorex.EnvanterYonetimi {
         private void _btnTedarikciListesi_Click(object sender, EventArgs e) {
             ListeTedarikci frm = new ListeTedarikci();
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }

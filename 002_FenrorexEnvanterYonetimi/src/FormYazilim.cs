@@ -285,10 +285,10 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     else
                     {
-                        // The dates are joined in using the current culture's DateTime text, and
-                        // SQL Server reads them with style 104 (day.month.year), so the two
-                        // formats must agree. The IDs come from the hidden Int boxes through
-                        // int.Parse, so each picker must have filled its ID box.
+                        // The dates are written as day.month.year text, which SQL Server reads
+                        // with style 104 whatever the current culture. The IDs come from the
+                        // hidden Int boxes through int.Parse, so each picker must have filled its
+                        // ID box.
                         string cmd = "Insert Into Yazilim(\n"
                                         + "yuID,\n"
                                         + "yiID,\n"
@@ -311,8 +311,8 @@ namespace Fenrorex.EnvanterYonetimi
                                         + int.Parse(_txtYazilimAdiInt.Text) + ",\n"
                                         + int.Parse(_txtSurumInt.Text) + ",\n"
                                         + "'" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "',\n"
-                                        + "Convert(datetime,'" + _dtLisansBaslangic.DateTime + "',104),\n"
-                                        + "Convert(datetime,'" + _dtLisansBitis.DateTime + "',104),\n"
+                                        + "Convert(datetime,'" + _dtLisansBaslangic.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
+                                        + "Convert(datetime,'" + _dtLisansBitis.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
                                         + "'" + _cbLisansTuru.Text.Trim().Replace("'", "''") + "',\n"
                                         + int.Parse(_txtTedarikciFirmaInt.Text) + ",\n"
                                         + "'" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',\n"
@@ -320,7 +320,7 @@ namespace Fenrorex.EnvanterYonetimi
                                         + "'" + _txtMaliyetDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "',\n"
                                         + SayiMetni(_txtZimmetDegeriMoney.Text) + ",\n" //money
                                         + "'" + _txtZimmetDegeriDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "',\n"
-                                        + "Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime + "',104),\n"
+                                        + "Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
                                         + int.Parse(_txtDepoInt.Text)
                                         + "\n)";
                         Army.SQL().cmd(cmd);
@@ -355,8 +355,8 @@ namespace Fenrorex.EnvanterYonetimi
                                    + "yiID='" + int.Parse(_txtYazilimAdiInt.Text) + "', "
                                    + "ysID='" + int.Parse(_txtSurumInt.Text) + "', "
                                    + "LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "', "
-                                   + "LisBasTarih=Convert(datetime,'" + _dtLisansBaslangic.DateTime + "',104),"
-                                   + "LisBitTarih=Convert(datetime,'" + _dtLisansBitis.DateTime + "',104), "
+                                   + "LisBasTarih=Convert(datetime,'" + _dtLisansBaslangic.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),"
+                                   + "LisBitTarih=Convert(datetime,'" + _dtLisansBitis.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104), "
                                    + "LisTuru='" + _cbLisansTuru.Text.Trim().Replace("'", "''") + "',"
                                    + "tID='" + int.Parse(_txtTedarikciFirmaInt.Text) + "',"
                                    + "Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',"
@@ -364,7 +364,7 @@ namespace Fenrorex.EnvanterYonetimi
                                    + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "'"
                                    + ",ZimmetDegeri=" + SayiMetni(_txtZimmetDegeriMoney.Text) + "" //money
                                    + ",ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "'"
-                                   + ",EnvanterGirisTarihi=Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime + "',104),"
+                                   + ",EnvanterGirisTarihi=Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),"
                                    + "DepoId=" + int.Parse(_txtDepoInt.Text) + " where yID=" + KayID);
                         MessageBox.Show("Kayıt {" + KayID + "} Güncellendi.");
                         // Unlike an insert, a successful update closes the form.
@@ -448,10 +448,10 @@ namespace Fenrorex.EnvanterYonetimi
                     + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
                     SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
                     SqDataScource.TableName = "Etiket";
+                    FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                     FReport.RegisterData(SqDataScource, "Etiket");
 
                     FReport.GetDataSource("Etiket").Enabled = true;
-                    FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                     FReport.Print();
                 }
                 else
@@ -492,15 +492,15 @@ namespace Fenrorex.EnvanterYonetimi
                 + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
                 SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
                 SqDataScource.TableName = "Etiket";
-                FReport.RegisterData(SqDataScource, "Etiket");
-
-                FReport.GetDataSource("Etiket").Enabled = true;
                 // The designer opens even when no label file is configured, so a new layout can be
                 // built against the registered Etiket data.
                 if (Army.ReportForYazilim.Length > 0 & System.IO.File.Exists(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim))
                 {
                     FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                 }
+                FReport.RegisterData(SqDataScource, "Etiket");
+
+                FReport.GetDataSource("Etiket").Enabled = true;
                 FReport.Design();
             }
         }
@@ -539,10 +539,10 @@ namespace Fenrorex.EnvanterYonetimi
                     + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
                     SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
                     SqDataScource.TableName = "Etiket";
+                    FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                     FReport.RegisterData(SqDataScource, "Etiket");
 
                     FReport.GetDataSource("Etiket").Enabled = true;
-                    FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                     FReport.Show();
                 }
                 else

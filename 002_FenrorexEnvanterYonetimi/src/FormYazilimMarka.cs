@@ -188,6 +188,7 @@ namespace Fenrorex.EnvanterYonetimi {
 			ListeYazilimMarka YazilimListe = new ListeYazilimMarka();
 			// The list opens modally, and this form's text is not reloaded after it closes.
 			YazilimListe.ShowDialog();
+			YazilimListe.Dispose();
         }
     }
 }

@@ -8,6 +8,7 @@ namespace Fenrorex.EnvanterYonetimi
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
 
@@ -133,10 +134,6 @@ namespace Fenrorex.EnvanterYonetimi
             str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
             sourceData = Army.SQL().GetDataTable(str2);
             sourceData.TableName = "EvrakKutuk";
-            this.FReport.RegisterData(sourceData, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
-            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
-            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -153,6 +150,10 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
+            this.FReport.RegisterData(sourceData, "EvrakKutuk");
+            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
+            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Design();
         }
 
@@ -218,7 +219,7 @@ namespace Fenrorex.EnvanterYonetimi
                                         return;
                                     }
                                 }
-                                int num = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString(), "',104), Convert(datetime,'", DateTime.Now, "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
+                                int num = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
                                 foreach (ListViewItem item3 in this._lwZimmetListe.Items)
                                 {
                                     item = item3;
@@ -267,7 +268,7 @@ namespace Fenrorex.EnvanterYonetimi
                                     }
                                 }
                                 Fenrorex.Data.MsSqlAccessLayer layer = Army.SQL();
-                                object[] objArray1 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString(), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now, "',104) where  zID=", this.KayID };
+                                object[] objArray1 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID };
                                 layer.cmd(string.Concat(objArray1));
                                 foreach (ListViewItem item5 in this._lwZimmetListe.Items)
                                 {
@@ -339,7 +340,7 @@ namespace Fenrorex.EnvanterYonetimi
                                         return;
                                     }
                                 }
-                                int num2 = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString(), "',104), Convert(datetime,'", DateTime.Now, "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
+                                int num2 = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
                                 foreach (ListViewItem item8 in this._lwZimmetListe.Items)
                                 {
                                     item = item8;
@@ -388,7 +389,7 @@ namespace Fenrorex.EnvanterYonetimi
                                     }
                                 }
                                 Fenrorex.Data.MsSqlAccessLayer layer4 = Army.SQL();
-                                object[] objArray4 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString(), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now, "',104) where  zID=", this.KayID };
+                                object[] objArray4 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID };
                                 layer4.cmd(string.Concat(objArray4));
                                 foreach (ListViewItem item10 in this._lwZimmetListe.Items)
                                 {
@@ -445,10 +446,6 @@ namespace Fenrorex.EnvanterYonetimi
             str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
             table = Army.SQL().GetDataTable(str2);
             table.TableName = "EvrakKutuk";
-            this.FReport.RegisterData(table, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
-            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
-            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -465,6 +462,10 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
+            this.FReport.RegisterData(table, "EvrakKutuk");
+            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
+            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Show();
         }
 
@@ -498,10 +499,6 @@ namespace Fenrorex.EnvanterYonetimi
             str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
             table = Army.SQL().GetDataTable(str2);
             table.TableName = "EvrakKutuk";
-            this.FReport.RegisterData(table, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
-            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
-            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -518,6 +515,10 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
+            this.FReport.RegisterData(table, "EvrakKutuk");
+            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
+            this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Print();
         }
 

@@ -27,9 +27,11 @@ namespace FastReport
 
         public DataSourceBase GetDataSource(string alias) => sources.TryGetValue(alias, out DataSourceBase s) ? s : null;
 
-        // A missing file throws FileNotFoundException, as the report library does.
+        // A missing file throws FileNotFoundException, and the data registered before Load is dropped, as the report
+        // library does: data is registered after the template is loaded.
         public void Load(string fileName)
         {
+            sources.Clear();
             Text = File.ReadAllText(fileName);
             FileName = fileName;
         }

@@ -209,6 +209,18 @@ namespace Fenrorex.Tests
             Assert.Contains("Girdiğiniz LisansNo daha önce zaten eklenmiş. Lütfen LisansNo'yu doğru giriniz.", Ui.Messages);
             Ui.Click(NewLicence("LIS-1", "VLK/OPEN (Çok Cihaz İçin)"), "_btnKaydet");
             Assert.Equal("2", Army.SQL().GetDataCell("SELECT COUNT(*) FROM Yazilim WHERE LisansNo='LIS-1'"));
+
+            // On a machine whose dates read month first the dates still arrive as day.month.year.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var us = NewLicence("LIS-US", "OEM (Tek Cihaz İçin)");
+                Ui.Field<DateTimePicker>(us, "_dtLisansBaslangic").Value = new DateTime(2024, 2, 10);
+                Ui.Click(us, "_btnKaydet");
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(new DateTime(2024, 2, 10), DateTime.Parse(Army.SQL().GetDataCell("SELECT LisBasTarih FROM Yazilim WHERE LisansNo='LIS-US'")));
         }
 
         [Fact]
