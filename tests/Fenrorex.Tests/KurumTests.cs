@@ -235,7 +235,7 @@ namespace Fenrorex.Tests
             Assert.Contains("Kur 0.1'den küçük değer alamaz!", Ui.Messages);
             Assert.Single(Rows(form, "_lwParaBirimleri"));
             Ui.Messages.Clear();
-            Ui.SetText(form, "_txtKurMoney", "otuz");
+            Ui.SetText(form, "_txtKurMoney", "-");
             Ui.Click(form, "_btnKaydet");
             Assert.Contains("Kur 0.1'den küçük değer alamaz!", Ui.Messages);
 
