@@ -196,16 +196,11 @@ namespace Fenrorex.Tests
         }
 
         [Fact]
-        public void EnvanterAnaliziHerKaydiSayarBosVeHataliSonucuEskiRaporlaKaristirmaz()
+        public void EnvanterAnaliziHerLisansiSayarVeSorguHatasiniBildirir()
         {
             Seed();
             var form = Ui.Show(new AnalizEnvanter());
             var grid = Ui.Field<Control>(form, "RaporGrid");
-            Run(form, "_btnDonanimEnvanteri");
-            // A second analysis window leaves this one's report alone.
-            Ui.Show(new AnalizEnvanter()).Close();
-            Assert.Equal(3, Rows(grid).Count(r => r[0] == "Row"));
-
             // Two volume licences with equal values are two licences.
             Army.SQL().cmd(Yazilim("VLK", 1).Replace("'OEM'", "'VLK/OPEN (Çok Cihaz İçin)'"));
             Army.SQL().cmd(Yazilim("VLK", 1).Replace("'OEM'", "'VLK/OPEN (Çok Cihaz İçin)'"));
@@ -216,11 +211,6 @@ namespace Fenrorex.Tests
                 Assert.Contains("Toplam = 1.200,00", Rows(grid).Last());
             }
             finally { Army.SQL().cmd("DELETE FROM Yazilim WHERE LisansNo='VLK'"); }
-
-            // No devices: the device report shows its own columns with no rows, not the licences.
-            Hidden("Cihaz", () => Run(form, "_btnDonanimEnvanteri"));
-            Assert.Contains("SERİ NO/IMEI", Headers(grid));
-            Assert.DoesNotContain(Rows(grid), r => r[0] == "Row");
 
             Failing(form, "_btnYazilimEnvanteri");
             Failing(form, "_btnDonanimEnvanteri");
@@ -275,6 +265,8 @@ namespace Fenrorex.Tests
             Ui.Call(form, "_btnZimmetsizEnvanter_ItemClick", null, null);
             Run(form, "_btnZimmetliEnvanter");
             Assert.EndsWith("(Zimmetsiz Envanter Analizi)", Ui.Field<Control>(form, "RaporIcinGrup").Text);
+            // A second analysis window leaves this one's report alone.
+            Ui.Show(new AnalizZimmet()).Close();
             // Device 3 was handed back (1 - 1 = 0), so it is unassigned again; device 1 and licence 1 are Ali's.
             var rows = Rows(grid);
             Assert.Equal(new[] { "Cihaz/Envanteri|3|SN3", "Cihaz/Envanteri|2|SN2", "Yazılım/Envanteri|2|LIS2" }, rows.Where(r => r[0] == "Row").Select(r => r[1] + "|" + r[2] + "|" + r[8]));

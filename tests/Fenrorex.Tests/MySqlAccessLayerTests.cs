@@ -69,7 +69,8 @@ namespace Fenrorex.Tests
             DataSet ds = new DataSet();
             string path = Path.Combine(Path.GetTempPath(), "yok", "fenrorex.xml");
             foreach (Action failing in new Action[] { () => db.GetDataTable("SELEC yok"), () => db.GetDataSet("SELEC yok"),
-                () => db.DataSetWriteXML("SELECT 1", path), () => db.GetDataAdaptor("SELEC yok", ref ds) })
+                () => db.DataSetWriteXML("SELECT 1", path), () => db.GetDataAdaptor("SELEC yok", ref ds),
+                () => db.GetDataBases(), () => db.GetDataBaseObjects(14), () => db.GetTableColumns("t_sorgu") })
             {
                 Assert.ThrowsAny<Exception>(failing);
                 Assert.Equal("1", db.GetDataCell("SELECT 1"));
