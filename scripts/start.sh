@@ -4,6 +4,6 @@
 set -e
 cd "$(dirname "$0")/.."
 bash stubs/SqlServer/start.sh
-dotnet build 002_FenrorexEnvanterYonetimi/FenrorexEnvanterYonetimi.csproj -v q -nologo -clp:ErrorsOnly
-cd 002_FenrorexEnvanterYonetimi/bin/Debug/net48
+dotnet build Fenrorex.EnvanterYonetimi/FenrorexEnvanterYonetimi.csproj -v q -nologo -clp:ErrorsOnly
+cd Fenrorex.EnvanterYonetimi/bin/Debug/net48
 MONO_IOMAP=all LANG=tr_TR.UTF-8 exec mono FenrorexEnvanterYonetimi.exe
