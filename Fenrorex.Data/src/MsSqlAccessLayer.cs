@@ -66,7 +66,7 @@ namespace Fenrorex.Data
         /// <summary>
         /// 		
         /// <para>MsSqlAccessLayer(string ConnString)</para>		
-        ///<para>Gönderilen MsSql Connection cümlesine göre database bağlatnısı açar</para>		
+        ///<para>Gönderilen MsSql Connection cümlesine göre database bağlantısı açar</para>		
         /// </summary>
         public MsSqlAccessLayer(string ConnString)
         {
@@ -76,16 +76,14 @@ namespace Fenrorex.Data
         /// <summary>
         /// 		
         /// <para>MsSqlAccessLayer(string ServerOrConnStr)</para>		
-        ///<para>Gönderilen MsSql Connection cümlesine göre database bağlatnısı açar</para>		
+        ///<para>Gönderilen MsSql Connection cümlesine göre database bağlantısı açar</para>		
         /// </summary>
         public MsSqlAccessLayer(string ServerOrConnStr, bool isTrusted)
         {
-            bool isMsSql = true;
-            // isMsSql is always true, so this branch runs exactly when isTrusted is true. The
-            // argument is then a server name, and the connection goes to master with Windows
-            // authentication. When isTrusted is false the argument is used as a complete
-            // connection string.
-            if (isTrusted == isMsSql)
+            // When isTrusted is true the argument is a server name, and the connection goes to
+            // master with Windows authentication. When isTrusted is false the argument is used as
+            // a complete connection string.
+            if (isTrusted)
             {
                 // Connection Timeout is in seconds: 300 allows 5 minutes to open the connection.
                 _connstr = "Server=" + ServerOrConnStr + ";Database=master;Trusted_Connection=True;Connection Timeout=300";
@@ -114,8 +112,8 @@ namespace Fenrorex.Data
         }
 
         /// <summary>
-        /// SQL sorgu cümlelerini gbase a giden kanala gönderir sadece işlem yapar cevap beklemez. TransactionLu işlemlerde rollback için hataları fırlatır kimlik kıvamı gibi kolonlarda ass kubbacak sorgular için kullanılır
-        ///<example> Kullanımı </para> MsSqlAccessLayer dba = new MsSqlAccessLayer(CnnStr);
+        /// SQL sorgu cümlelerini veritabanına giden kanala gönderir, sadece işlem yapar, cevap beklemez. Transaction'lı işlemlerde rollback için hataları fırlatır.
+        ///<example> Kullanımı <para>MsSqlAccessLayer dba = new MsSqlAccessLayer(CnnStr);</para>
         ///<para>dba.cmd("insert into Kullanici (KullaniciAdi) values ('TestUser'))</para>
         ///<para>veya</para>
         ///<para>dba.cmd("update Kullanici set PassWord = '123456' where KullaniciAdi = 'Fenrorex';"+</para>
@@ -189,7 +187,7 @@ namespace Fenrorex.Data
             catch (Exception ex)
             {
                 baglan.Close();
-                throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")");
+                throw new Exception(ex.Message + "\r\n(" + sorgu + ")");
             }
             da.Dispose();
             baglan.Close();
@@ -268,7 +266,7 @@ namespace Fenrorex.Data
             catch (Exception ex)
             {
                 cnn.Close();
-                throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")" + "\r\nFile: " + filePath);
+                throw new Exception(ex.Message + "\r\n(" + sorgu + ")" + "\r\nFile: " + filePath);
             }
             da.Dispose();
             cnn.Close();
@@ -295,7 +293,7 @@ namespace Fenrorex.Data
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message.ToString() + "\r\nFile: " + filePath);
+                throw new Exception(ex.Message + "\r\nFile: " + filePath);
             }
 
             return ds;
@@ -355,7 +353,7 @@ namespace Fenrorex.Data
             catch (Exception ex)
             {
                 // The message ends with the server name, as "<error>\r\n(srv)".
-                throw new Exception(ex.Message.ToString() + "\r\n(" + baglanti.DataSource + ")");
+                throw new Exception(ex.Message + "\r\n(" + baglanti.DataSource + ")");
 
             }
             return baglanti;
@@ -367,11 +365,9 @@ namespace Fenrorex.Data
 
         public DataTable GetServerList()
         {
-            DataTable dt = null;
             // false searches the network, not only this machine; only instances that answer are
             // listed. This instance's connection is not used.
-            dt = SmoApplication.EnumAvailableSqlServers(false);
-            return dt;
+            return SmoApplication.EnumAvailableSqlServers(false);
         }
 
         public DataTable GetDataBases()

@@ -27,7 +27,7 @@ namespace Fenrorex.Data
         /// <summary>
 		/// 		
 		/// <para>MySqlAccessLayer(string ConnString)</para>		
-		///<para>Gönderilen MySql Connection cümlesine göre database bağlatnısı açar</para>		
+		///<para>Gönderilen MySql Connection cümlesine göre database bağlantısı açar</para>		
 		/// </summary>
         public MySqlAccessLayer(string ConnString)
         {
@@ -38,7 +38,7 @@ namespace Fenrorex.Data
 		/// <summary>
 		/// 		
 		/// <para>MySqlAccessLayer(string ServerOrConnStr)</para>		
-		///<para>Gönderilen MySql Connection cümlesine göre database bağlatnısı açar</para>		
+		///<para>Gönderilen MySql Connection cümlesine göre database bağlantısı açar</para>		
 		/// </summary>
         public MySqlAccessLayer(string ServerOrConnStr, bool isTrusted)
         {
@@ -101,14 +101,14 @@ namespace Fenrorex.Data
             catch (Exception ex)
             {
                 // The message ends with the server name, as "<error>\r\n(srv)".
-                throw new Exception(ex.Message.ToString()+"\r\n("+baglanti.DataSource+")");
+                throw new Exception(ex.Message+"\r\n("+baglanti.DataSource+")");
 
             }
             return baglanti;
         }
        	/// <summary>
-		/// SQL sorgu cümlelerini gbase a giden kanala gönderir sadece işlem yapar cevap beklemez. TransactionLu işlemlerde rollback için hataları fırlatır kimlik kıvamı gibi kolonlarda ass kubbacak sorgular için kullanılır
-		///<example> Kullanımı </para> MySqlAccessLayer dba = new MySqlAccessLayer(CnnStr);
+		/// SQL sorgu cümlelerini veritabanına giden kanala gönderir, sadece işlem yapar, cevap beklemez. Transaction'lı işlemlerde rollback için hataları fırlatır.
+		///<example> Kullanımı <para>MySqlAccessLayer dba = new MySqlAccessLayer(CnnStr);</para>
 		///<para>dba.cmd("insert into Kullanici (KullaniciAdi) values ('TestUser'))</para>
 		///<para>veya</para>
 		///<para>dba.cmd("update Kullanici set PassWord = '123456' where KullaniciAdi = 'Fenrorex';"+</para>
@@ -159,7 +159,7 @@ namespace Fenrorex.Data
 			}
 			catch(Exception ex)
 			{
-				throw new Exception(ex.Message.ToString()+"\r\nFile: "+filePath);
+				throw new Exception(ex.Message+"\r\nFile: "+filePath);
 			}
 
 			return ds;
@@ -186,7 +186,7 @@ namespace Fenrorex.Data
 			catch(Exception ex)
 			{
 				cnn.Close();
-				throw new Exception(ex.Message.ToString() + "\r\n(" + sorgu + ")"+"\r\nFile: "+filePath);
+				throw new Exception(ex.Message + "\r\n(" + sorgu + ")"+"\r\nFile: "+filePath);
 			}
 			da.Dispose();
 			cnn.Close();
@@ -345,7 +345,7 @@ namespace Fenrorex.Data
 			catch(Exception ex)
 			{
 				baglan.Close();
-				throw new Exception(ex.Message.ToString()+"\r\n("+sorgu+")");
+				throw new Exception(ex.Message+"\r\n("+sorgu+")");
 			}
 			da.Dispose();
 			baglan.Close();
