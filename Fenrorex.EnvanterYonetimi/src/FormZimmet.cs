@@ -99,18 +99,18 @@ namespace Fenrorex.EnvanterYonetimi
                         }
                     }
                     new PopupAciklamaEdit().ShowDialog();
-                    ListViewItem item2 = new ListViewItem("0");
-                    item2.SubItems.Add(this._txtCihazSecInt.Text);
-                    item2.SubItems.Add("1");
-                    item2.SubItems.Add("Cihaz");
-                    item2.SubItems.Add(row[0].ToString());
-                    item2.SubItems.Add(row[1].ToString());
-                    item2.SubItems.Add(row[2].ToString());
-                    item2.SubItems.Add(row[3].ToString());
-                    item2.SubItems.Add(Army.Aciklama);
-                    item2.SubItems.Add(row[4].ToString());
-                    item2.SubItems.Add(row[5].ToString());
-                    this._lwZimmetListe.Items.Add(item2);
+                    ListViewItem newitem = new ListViewItem("0");
+                    newitem.SubItems.Add(this._txtCihazSecInt.Text);
+                    newitem.SubItems.Add("1");
+                    newitem.SubItems.Add("Cihaz");
+                    newitem.SubItems.Add(row[0].ToString());
+                    newitem.SubItems.Add(row[1].ToString());
+                    newitem.SubItems.Add(row[2].ToString());
+                    newitem.SubItems.Add(row[3].ToString());
+                    newitem.SubItems.Add(Army.Aciklama);
+                    newitem.SubItems.Add(row[4].ToString());
+                    newitem.SubItems.Add(row[5].ToString());
+                    this._lwZimmetListe.Items.Add(newitem);
                 }
             }
             this._txtCihazSecInt.Text = "";
@@ -118,22 +118,21 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDizayn_Click(object sender, EventArgs e)
         {
-            string selectCommandText;
-            string str2;
-            DataTable sourceData = new DataTable();
-            DataTable table2 = new DataTable();
-            switch (this.KayID)
+            string detaySorgu;
+            string kutukSorgu;
+            DataTable evrakKutuk;
+            DataTable evrakDetay;
+            if (this.KayID == 0)
             {
-                case 0:
-                    MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
+                MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
-            selectCommandText = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
-            table2 = Army.SQL().GetDataTable(selectCommandText);
-            table2.TableName = "EvrakDetay";
-            str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
-            sourceData = Army.SQL().GetDataTable(str2);
-            sourceData.TableName = "EvrakKutuk";
+            detaySorgu = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
+            evrakDetay = Army.SQL().GetDataTable(detaySorgu);
+            evrakDetay.TableName = "EvrakDetay";
+            kutukSorgu = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
+            evrakKutuk = Army.SQL().GetDataTable(kutukSorgu);
+            evrakKutuk.TableName = "EvrakKutuk";
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -150,8 +149,8 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
-            this.FReport.RegisterData(sourceData, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.RegisterData(evrakKutuk, "EvrakKutuk");
+            this.FReport.RegisterData(evrakDetay, "EvrakDetay");
             this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
             this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Design();
@@ -174,122 +173,99 @@ namespace Fenrorex.EnvanterYonetimi
             }
             else
             {
-                object[] strArray;
-                ListViewItem item;
                 switch (this.EvrakCinsi)
                 {
                     case 1:
                         switch (this.KayID)
                         {
                             case 0:
-                                foreach (ListViewItem item2 in this._lwZimmetListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item2;
-                                    strArray = new string[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" };
-                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(strArray))) > 0)
+                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(new string[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" }))) > 0)
                                     {
-                                        string str = "";
+                                        string urunBilgisi = "";
                                         switch (item.SubItems[2].Text)
                                         {
                                             case "1":
                                             {
-                                                string selectCommandText = "SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table = Army.SQL().GetDataTable(selectCommandText);
-                                                if (table.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray2 = new string[] { "Urun: ", table.Rows[0][0].ToString(), " ", table.Rows[0][1].ToString(), " ", table.Rows[0][2].ToString(), "\nSeri No: ", table.Rows[0][3].ToString() };
-                                                    str = string.Concat(strArray2);
+                                                    urunBilgisi = string.Concat(new string[] { "Urun: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                     break;
                                                 }
                                                 break;
                                             }
                                             default:
                                             {
-                                                string str3 = "SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table2 = Army.SQL().GetDataTable(str3);
-                                                if (table2.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray3 = new string[] { "Yazilim: ", table2.Rows[0][0].ToString(), " ", table2.Rows[0][1].ToString(), " ", table2.Rows[0][2].ToString(), "\nSeri No: ", table2.Rows[0][3].ToString() };
-                                                    str = string.Concat(strArray3);
+                                                    urunBilgisi = string.Concat(new string[] { "Yazilim: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                 }
                                                 break;
                                             }
                                         }
-                                        MessageBox.Show("Zimmet Giriş Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında.\nZimmetli olan bir ürün zimmet çıkış işlemi yapılmadan tekrar zimmet altına alınamaz.\n\n" + str, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox.Show("Zimmet Giriş Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında.\nZimmetli olan bir ürün zimmet çıkış işlemi yapılmadan tekrar zimmet altına alınamaz.\n\n" + urunBilgisi, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         return;
                                     }
                                 }
-                                int num = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
-                                foreach (ListViewItem item3 in this._lwZimmetListe.Items)
+                                int evrakID = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item3;
-                                    Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", num, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
+                                    Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", evrakID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
                                 }
                                 this.formuTemizle();
                                 break;
 
                             default:
                             {
-                                foreach (ListViewItem item4 in this._lwZimmetListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item4;
-                                    strArray = new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.zID<>", this.KayID, " AND \nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" };
-                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(strArray))) > 0)
+                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.zID<>", this.KayID, " AND \nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" }))) > 0)
                                     {
-                                        string str4 = "";
+                                        string urunBilgisi = "";
                                         switch (item.SubItems[2].Text)
                                         {
                                             case "1":
                                             {
-                                                string str5 = "SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table3 = Army.SQL().GetDataTable(str5);
-                                                if (table3.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray4 = new string[] { "Urun: ", table3.Rows[0][0].ToString(), " ", table3.Rows[0][1].ToString(), " ", table3.Rows[0][2].ToString(), "\nSeri No: ", table3.Rows[0][3].ToString() };
-                                                    str4 = string.Concat(strArray4);
+                                                    urunBilgisi = string.Concat(new string[] { "Urun: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                     break;
                                                 }
                                                 break;
                                             }
                                             default:
                                             {
-                                                string str7 = "SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table4 = Army.SQL().GetDataTable(str7);
-                                                if (table4.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray5 = new string[] { "Yazilim: ", table4.Rows[0][0].ToString(), " ", table4.Rows[0][1].ToString(), " ", table4.Rows[0][2].ToString(), "\nSeri No: ", table4.Rows[0][3].ToString() };
-                                                    str4 = string.Concat(strArray5);
+                                                    urunBilgisi = string.Concat(new string[] { "Yazilim: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                 }
                                                 break;
                                             }
                                         }
-                                        MessageBox.Show("Zimmet Giriş Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında.\nZimmetli olan bir ürün zimmet çıkış işlemi yapılmadan tekrar zimmet altına alınamaz.\n\n" + str4, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox.Show("Zimmet Giriş Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında.\nZimmetli olan bir ürün zimmet çıkış işlemi yapılmadan tekrar zimmet altına alınamaz.\n\n" + urunBilgisi, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         return;
                                     }
                                 }
-                                Fenrorex.Data.MsSqlAccessLayer layer = Army.SQL();
-                                object[] objArray1 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID };
-                                layer.cmd(string.Concat(objArray1));
-                                foreach (ListViewItem item5 in this._lwZimmetListe.Items)
+                                Army.SQL().cmd(string.Concat(new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID }));
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item5;
                                     if (item.SubItems[0].Text != "0")
                                     {
-                                        Fenrorex.Data.MsSqlAccessLayer layer2 = Army.SQL();
-                                        object[] objArray2 = new object[] { "Update ZimmetHDetay Set zID='", this.KayID, "', UrunID='", item.SubItems[1].Text, "',UrunTipi='", item.SubItems[2].Text, "', Aciklama='", item.SubItems[8].Text.Replace("'", "''"), "'  where zdID=", item.SubItems[0].Text };
-                                        layer2.cmd(string.Concat(objArray2));
+                                        Army.SQL().cmd(string.Concat(new object[] { "Update ZimmetHDetay Set zID='", this.KayID, "', UrunID='", item.SubItems[1].Text, "',UrunTipi='", item.SubItems[2].Text, "', Aciklama='", item.SubItems[8].Text.Replace("'", "''"), "'  where zdID=", item.SubItems[0].Text }));
                                         continue;
                                     }
                                     if (item.SubItems[0].Text == "0")
                                     {
-                                        Fenrorex.Data.MsSqlAccessLayer layer3 = Army.SQL();
-                                        object[] objArray3 = new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", this.KayID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" };
-                                        layer3.cmd(string.Concat(objArray3));
+                                        Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", this.KayID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
                                     }
                                 }
-                                foreach (ListViewItem item6 in this._lwZimmetDeleteListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetDeleteListe.Items)
                                 {
-                                    item = item6;
                                     Army.SQL().cmd("Delete from ZimmetHDetay where zdID=" + item.SubItems[0].Text);
                                 }
                                 MessageBox.Show("{" + this.KayID + "} Nolu Zimmet Güncellendi.");
@@ -303,114 +279,93 @@ namespace Fenrorex.EnvanterYonetimi
                         switch (this.KayID)
                         {
                             case 0:
-                                foreach (ListViewItem item7 in this._lwZimmetListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item7;
-                                    strArray = new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.pID=", int.Parse(this._txtPersonelInt.Text), " AND\nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" };
-                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(strArray))) == 0)
+                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.pID=", int.Parse(this._txtPersonelInt.Text), " AND\nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" }))) == 0)
                                     {
-                                        string str8 = "";
+                                        string urunBilgisi = "";
                                         switch (item.SubItems[2].Text)
                                         {
                                             case "1":
                                             {
-                                                string str9 = "SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table5 = Army.SQL().GetDataTable(str9);
-                                                if (table5.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray6 = new string[] { "Urun: ", table5.Rows[0][0].ToString(), " ", table5.Rows[0][1].ToString(), " ", table5.Rows[0][2].ToString(), "\nSeri No: ", table5.Rows[0][3].ToString() };
-                                                    str8 = string.Concat(strArray6);
+                                                    urunBilgisi = string.Concat(new string[] { "Urun: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                     break;
                                                 }
                                                 break;
                                             }
                                             default:
                                             {
-                                                string str11 = "SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table6 = Army.SQL().GetDataTable(str11);
-                                                if (table6.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray7 = new string[] { "Yazilim: ", table6.Rows[0][0].ToString(), " ", table6.Rows[0][1].ToString(), " ", table6.Rows[0][2].ToString(), "\nSeri No: ", table6.Rows[0][3].ToString() };
-                                                    str8 = string.Concat(strArray7);
+                                                    urunBilgisi = string.Concat(new string[] { "Yazilim: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                 }
                                                 break;
                                             }
                                         }
-                                        MessageBox.Show("Zimmet Çıkış Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında veya bu personelin zimmeti altında değil.\nBu Personelden ancak kendi zimmeti altındaki ürünleri çıkış yapabilirsiniz.\n\n" + str8, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox.Show("Zimmet Çıkış Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında veya bu personelin zimmeti altında değil.\nBu Personelden ancak kendi zimmeti altındaki ürünleri çıkış yapabilirsiniz.\n\n" + urunBilgisi, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         return;
                                     }
                                 }
-                                int num2 = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
-                                foreach (ListViewItem item8 in this._lwZimmetListe.Items)
+                                int evrakID = int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "Insert ZimmetHKutuk (pID,EvrakDate,EvrakCreateDate,EvrakCinsi) values('", this._txtPersonelInt.Text, "',Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104), '", this.EvrakCinsi, "'); Select @@IDENTITY" })));
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item8;
-                                    Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", num2, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
+                                    Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", evrakID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
                                 }
                                 this.formuTemizle();
                                 break;
 
                             default:
                             {
-                                foreach (ListViewItem item9 in this._lwZimmetListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item9;
-                                    strArray = new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.pID=", int.Parse(this._txtPersonelInt.Text), " AND \nZimmetHKutuk.zID<>", this.KayID, " AND \nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" };
-                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(strArray))) == 0)
+                                    if (int.Parse(Army.SQL().GetDataCell(string.Concat(new object[] { "SELECT \n(CASE WHEN sum(ZimmetHKutuk.EvrakCinsi) IS NULL THEN 0 ELSE sum(ZimmetHKutuk.EvrakCinsi) END) [VARMI]\nFROM ZimmetHKutuk\nLEFT JOIN ZimmetHDetay ON ZimmetHKutuk.zID = ZimmetHDetay.zID\nWHERE\nZimmetHKutuk.pID=", int.Parse(this._txtPersonelInt.Text), " AND \nZimmetHKutuk.zID<>", this.KayID, " AND \nZimmetHDetay.UrunTipi=", item.SubItems[2].Text, " AND\nZimmetHDetay.UrunID=", item.SubItems[1].Text, " \nAND ZimmetHKutuk.isDeleted=0" }))) == 0)
                                     {
-                                        string str12 = "";
+                                        string urunBilgisi = "";
                                         switch (item.SubItems[2].Text)
                                         {
                                             case "1":
                                             {
-                                                string str13 = "SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table7 = Army.SQL().GetDataTable(str13);
-                                                if (table7.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT CihazTur.ChzTur, CihazMarka.ChzMarka, CihazModel.ChzModel, Cihaz.SeriNoIMEI\nFROM Cihaz\nINNER JOIN CihazMarka ON Cihaz.cmID = CihazMarka.cmID\nINNER JOIN CihazModel ON Cihaz.cmdID = CihazModel.cmdID\nINNER JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\nWHERE (Cihaz.cID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray8 = new string[] { "Urun: ", table7.Rows[0][0].ToString(), " ", table7.Rows[0][1].ToString(), " ", table7.Rows[0][2].ToString(), "\nSeri No: ", table7.Rows[0][3].ToString() };
-                                                    str12 = string.Concat(strArray8);
+                                                    urunBilgisi = string.Concat(new string[] { "Urun: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                     break;
                                                 }
                                                 break;
                                             }
                                             default:
                                             {
-                                                string str15 = "SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n";
-                                                DataTable table8 = Army.SQL().GetDataTable(str15);
-                                                if (table8.Rows.Count > 0)
+                                                DataTable urun = Army.SQL().GetDataTable("SELECT YazilimUretici.yuFirmaUnvan, YazilimIsim.yiAdi, YazilimSurum.ySurum, Yazilim.LisansNo\nFROM Yazilim\nINNER JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\nINNER JOIN YazilimSurum ON Yazilim.ysID = YazilimSurum.ysID\nINNER JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\nWHERE (Yazilim.yID = " + item.SubItems[1].Text + ")\n");
+                                                if (urun.Rows.Count > 0)
                                                 {
-                                                    string[] strArray9 = new string[] { "Yazilim: ", table8.Rows[0][0].ToString(), " ", table8.Rows[0][1].ToString(), " ", table8.Rows[0][2].ToString(), "\nSeri No: ", table8.Rows[0][3].ToString() };
-                                                    str12 = string.Concat(strArray9);
+                                                    urunBilgisi = string.Concat(new string[] { "Yazilim: ", urun.Rows[0][0].ToString(), " ", urun.Rows[0][1].ToString(), " ", urun.Rows[0][2].ToString(), "\nSeri No: ", urun.Rows[0][3].ToString() });
                                                 }
                                                 break;
                                             }
                                         }
-                                        MessageBox.Show("Zimmet Çıkış Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında veya bu personelin zimmeti altında değil.\nBu Personelden ancak kendi zimmeti altındaki ürünleri çıkış yapabilirsiniz.\n\n" + str12, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        MessageBox.Show("Zimmet Çıkış Evrağına eklemek istediğiniz ürünlerden biri halihazırda başka bir zimmet altında veya bu personelin zimmeti altında değil.\nBu Personelden ancak kendi zimmeti altındaki ürünleri çıkış yapabilirsiniz.\n\n" + urunBilgisi, "Hatalı Zimmet İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                         return;
                                     }
                                 }
-                                Fenrorex.Data.MsSqlAccessLayer layer4 = Army.SQL();
-                                object[] objArray4 = new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID };
-                                layer4.cmd(string.Concat(objArray4));
-                                foreach (ListViewItem item10 in this._lwZimmetListe.Items)
+                                Army.SQL().cmd(string.Concat(new object[] { "Update ZimmetHKutuk Set pID='", this._txtPersonelInt.Text, "',EvrakDate= Convert(datetime,'", this._dtEvrakTarihi.Value.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104),EvrakUpdateDate=Convert(datetime,'", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture), "',104) where  zID=", this.KayID }));
+                                foreach (ListViewItem item in this._lwZimmetListe.Items)
                                 {
-                                    item = item10;
                                     if (item.SubItems[0].Text != "0")
                                     {
-                                        Fenrorex.Data.MsSqlAccessLayer layer5 = Army.SQL();
-                                        object[] objArray5 = new object[] { "Update ZimmetHDetay Set zID='", this.KayID, "', UrunID='", item.SubItems[1].Text, "',UrunTipi='", item.SubItems[2].Text, "', Aciklama='", item.SubItems[8].Text.Replace("'", "''"), "'  where zdID=", item.SubItems[0].Text };
-                                        layer5.cmd(string.Concat(objArray5));
+                                        Army.SQL().cmd(string.Concat(new object[] { "Update ZimmetHDetay Set zID='", this.KayID, "', UrunID='", item.SubItems[1].Text, "',UrunTipi='", item.SubItems[2].Text, "', Aciklama='", item.SubItems[8].Text.Replace("'", "''"), "'  where zdID=", item.SubItems[0].Text }));
                                         continue;
                                     }
                                     if (item.SubItems[0].Text == "0")
                                     {
-                                        Fenrorex.Data.MsSqlAccessLayer layer6 = Army.SQL();
-                                        object[] objArray6 = new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", this.KayID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" };
-                                        layer6.cmd(string.Concat(objArray6));
+                                        Army.SQL().cmd(string.Concat(new object[] { "Insert ZimmetHDetay (zID,UrunID,UrunTipi,Aciklama) values('", this.KayID, "','", item.SubItems[1].Text, "','", item.SubItems[2].Text, "','", item.SubItems[8].Text.Replace("'", "''"), "')" }));
                                     }
                                 }
-                                foreach (ListViewItem item11 in this._lwZimmetDeleteListe.Items)
+                                foreach (ListViewItem item in this._lwZimmetDeleteListe.Items)
                                 {
-                                    item = item11;
                                     Army.SQL().cmd("Delete from ZimmetHDetay where zdID=" + item.SubItems[0].Text);
                                 }
                                 MessageBox.Show("{" + this.KayID + "} Nolu Zimmet Güncellendi.");
@@ -430,22 +385,21 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOnizleme_Click(object sender, EventArgs e)
         {
-            string selectCommandText;
-            string str2;
-            DataTable table = new DataTable();
-            DataTable table2 = new DataTable();
-            switch (this.KayID)
+            string detaySorgu;
+            string kutukSorgu;
+            DataTable evrakKutuk;
+            DataTable evrakDetay;
+            if (this.KayID == 0)
             {
-                case 0:
-                    MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
+                MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
-            selectCommandText = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
-            table2 = Army.SQL().GetDataTable(selectCommandText);
-            table2.TableName = "EvrakDetay";
-            str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
-            table = Army.SQL().GetDataTable(str2);
-            table.TableName = "EvrakKutuk";
+            detaySorgu = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
+            evrakDetay = Army.SQL().GetDataTable(detaySorgu);
+            evrakDetay.TableName = "EvrakDetay";
+            kutukSorgu = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
+            evrakKutuk = Army.SQL().GetDataTable(kutukSorgu);
+            evrakKutuk.TableName = "EvrakKutuk";
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -462,8 +416,8 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
-            this.FReport.RegisterData(table, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.RegisterData(evrakKutuk, "EvrakKutuk");
+            this.FReport.RegisterData(evrakDetay, "EvrakDetay");
             this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
             this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Show();
@@ -483,22 +437,21 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazdir_Click(object sender, EventArgs e)
         {
-            string selectCommandText;
-            string str2;
-            DataTable table = new DataTable();
-            DataTable table2 = new DataTable();
-            switch (this.KayID)
+            string detaySorgu;
+            string kutukSorgu;
+            DataTable evrakKutuk;
+            DataTable evrakDetay;
+            if (this.KayID == 0)
             {
-                case 0:
-                    MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
+                MessageBox.Show("Zimmet Tutanağı Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
-            selectCommandText = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
-            table2 = Army.SQL().GetDataTable(selectCommandText);
-            table2.TableName = "EvrakDetay";
-            str2 = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
-            table = Army.SQL().GetDataTable(str2);
-            table.TableName = "EvrakKutuk";
+            detaySorgu = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.MaliyetDoviz [Maliyet Para Birimi],\nc.ZimmetDegeri [Zimmet Değeri],\nc.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.MaliyetDoviz [Maliyet Para Birimi],\ny.ZimmetDegeri [Zimmet Değeri],\ny.ZimmetDegeriDoviz [Zimmet Değeri Para Birimi]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
+            evrakDetay = Army.SQL().GetDataTable(detaySorgu);
+            evrakDetay.TableName = "EvrakDetay";
+            kutukSorgu = "SELECT \nZimmetHKutuk.zID [Evrak ID],\nZimmetHKutuk.EvrakDate [Evrak Tarihi],\nPersonel.Ad + ' ' + Personel.Soyad [Personel],\nPersonel.Gorev [Görev/Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaUnvan') [Firma Ünvan],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaAdres') [Firma Adres],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliAdSoyad') [Firma Yetkilisi],\n(SELECT Value FROM AppSettings WHERE AppSettings.uid=" + Army.ActiveUserId + " AND AppSettings.SettingKey='FirmaYetkiliUnvan') [Yetkili Ünvanı]\nFROM ZimmetHKutuk\nINNER JOIN Personel ON ZimmetHKutuk.pID = Personel.pID\nWHERE (ZimmetHKutuk.zID = " + this.KayID + ")\n";
+            evrakKutuk = Army.SQL().GetDataTable(kutukSorgu);
+            evrakKutuk.TableName = "EvrakKutuk";
             switch (this.EvrakCinsi)
             {
                 case 1:
@@ -515,8 +468,8 @@ namespace Fenrorex.EnvanterYonetimi
                     }
                     break;
             }
-            this.FReport.RegisterData(table, "EvrakKutuk");
-            this.FReport.RegisterData(table2, "EvrakDetay");
+            this.FReport.RegisterData(evrakKutuk, "EvrakKutuk");
+            this.FReport.RegisterData(evrakDetay, "EvrakDetay");
             this.FReport.GetDataSource("EvrakKutuk").Enabled = true;
             this.FReport.GetDataSource("EvrakDetay").Enabled = true;
             this.FReport.Print();
@@ -545,18 +498,18 @@ namespace Fenrorex.EnvanterYonetimi
                         }
                     }
                     new PopupAciklamaEdit().ShowDialog();
-                    ListViewItem item2 = new ListViewItem("0");
-                    item2.SubItems.Add(this._txtYazilimSecInt.Text);
-                    item2.SubItems.Add("2");
-                    item2.SubItems.Add("Yazılım");
-                    item2.SubItems.Add(row[0].ToString());
-                    item2.SubItems.Add(row[1].ToString());
-                    item2.SubItems.Add(row[2].ToString());
-                    item2.SubItems.Add(row[3].ToString());
-                    item2.SubItems.Add(Army.Aciklama);
-                    item2.SubItems.Add(row[4].ToString());
-                    item2.SubItems.Add(row[5].ToString());
-                    this._lwZimmetListe.Items.Add(item2);
+                    ListViewItem newitem = new ListViewItem("0");
+                    newitem.SubItems.Add(this._txtYazilimSecInt.Text);
+                    newitem.SubItems.Add("2");
+                    newitem.SubItems.Add("Yazılım");
+                    newitem.SubItems.Add(row[0].ToString());
+                    newitem.SubItems.Add(row[1].ToString());
+                    newitem.SubItems.Add(row[2].ToString());
+                    newitem.SubItems.Add(row[3].ToString());
+                    newitem.SubItems.Add(Army.Aciklama);
+                    newitem.SubItems.Add(row[4].ToString());
+                    newitem.SubItems.Add(row[5].ToString());
+                    this._lwZimmetListe.Items.Add(newitem);
                 }
             }
             this._txtYazilimSecInt.Text = "";
@@ -1017,16 +970,16 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void KayitGetir()
         {
-            DataTable table = Army.SQL().GetDataTable("Select Ad+' '+Soyad,pID,Gorev from Personel where pID=(Select pID from ZimmetHKutuk where zID=" + this.KayID + ")");
-            this._txtPersonelString.Text = table.Rows[0][0].ToString();
-            this._txtPersonelInt.Text = table.Rows[0][1].ToString();
-            this.labelControl4.Text = table.Rows[0][2].ToString();
+            DataTable personel = Army.SQL().GetDataTable("Select Ad+' '+Soyad,pID,Gorev from Personel where pID=(Select pID from ZimmetHKutuk where zID=" + this.KayID + ")");
+            this._txtPersonelString.Text = personel.Rows[0][0].ToString();
+            this._txtPersonelInt.Text = personel.Rows[0][1].ToString();
+            this.labelControl4.Text = personel.Rows[0][2].ToString();
             this.labelControl6.Text = Army.SQL().GetDataCell("Select DepAdi from Departman where dID=(Select dID from Personel where pID=(Select pID from ZimmetHKutuk where zID=" + this.KayID + "))");
             this._dtEvrakTarihi.Value = DateTime.Parse(Army.SQL().GetDataCell("Select EvrakDate from ZimmetHKutuk where zID=" + this.KayID));
-            string selectCommandText = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.ZimmetDegeri [Zimmet Değeri]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.ZimmetDegeri [Zimmet Değeri]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
-            this.textBox1.Text = selectCommandText;
-            DataTable table2 = Army.SQL().GetDataTable(selectCommandText);
-            foreach (DataRow row in table2.Rows)
+            string detaySorgu = "SELECT * FROM \n(\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nct.chzTur [Cihaz/Yazılım],\ncm.ChzMarka [Marka/Adı],\ncmd.ChzModel [Model/Sürüm],\nc.SeriNoIMEI [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\nc.Maliyet [Maliyet],\nc.ZimmetDegeri [Zimmet Değeri]\nfrom ZimmetHDetay zd \nleft join Cihaz c on zd.UrunID=c.cID\nleft join CihazTur ct on c.ctID=ct.ctID\nleft join CihazMarka cm on c.cmID=cm.cmID\nleft join CihazModel cmd on c.cmdID=cmd.cmdID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=1\nUNION ALL\nSelect\nzd.zdID [ID],\nzd.UrunID [UrunID],\nzd.UrunTipi [ÜrünTipi],\n(CASE WHEN zd.UrunTipi = 1 then 'Cihaz' ELSE 'Yazılım' END) [Ürün Tipi],\nyu.yuFirmaUnvan [Cihaz/Yazılım],\nyi.yiAdi [Marka/Adı],\nys.ySurum [Model/Sürüm],\ny.LisansNo [Seri/İmei/Lisans],\nzd.Aciklama [Açıklama],\ny.Maliyet [Maliyet],\ny.ZimmetDegeri [Zimmet Değeri]\nfrom ZimmetHDetay zd \nleft join Yazilim y on zd.UrunID=y.yID\nleft join YazilimUretici yu on y.yuID=yu.yuID\nleft join YazilimIsim yi on y.yiID=yi.yiID\nleft join YazilimSurum ys on y.ysID=ys.ysID \nwhere zd.zID=" + this.KayID + " AND zd.UrunTipi=2\n) Zimmet\nORDER BY Zimmet.ID\n";
+            this.textBox1.Text = detaySorgu;
+            DataTable detay = Army.SQL().GetDataTable(detaySorgu);
+            foreach (DataRow row in detay.Rows)
             {
                 ListViewItem item = new ListViewItem(row[0].ToString());
                 item.SubItems.Add(row[1].ToString());
