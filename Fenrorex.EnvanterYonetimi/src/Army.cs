@@ -128,7 +128,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception Hata)
             {
-                MessageBox.Show(Hata.Message.ToString(), "Veritabanı Erişimde Hata Oluştu..", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Hata.Message, "Veritabanı Erişimde Hata Oluştu..", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             
@@ -174,7 +174,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception Hata)
             {
-                MessageBox.Show(Hata.Message.ToString(), "Veritabanı Erişimde Hata Oluştu..", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Hata.Message, "Veritabanı Erişimde Hata Oluştu..", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -303,7 +303,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception Hata)
             {
-                MessageBox.Show("Hata Oluştu:\n" + Hata.Message.ToString(), "Erişim Hatası", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Hata Oluştu:\n" + Hata.Message, "Erişim Hatası", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return Result;

@@ -283,7 +283,6 @@ namespace Fenrorex.EnvanterYonetimi
         /// <returns></returns>
         public MsSqlAccessLayer CheckSQLConnect(ref bool onError)
         {
-            var ret = true;
             var Sql = new MsSqlAccessLayer();
 
             try
@@ -298,7 +297,7 @@ namespace Fenrorex.EnvanterYonetimi
                     Sql = msSqlAccessLayer;
                     onError = false;
                 }
-                else if (_cbUseTrustConnection.Checked == ret)
+                else if (_cbUseTrustConnection.Checked)
                 {
                     MsSqlAccessLayer msSqlAccessLayer = new MsSqlAccessLayer(_txtSqlSunucuString.Text, "master", true);
                     msSqlAccessLayer.cmd("Select 1");
@@ -319,7 +318,6 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOlustur_Click(object sender, EventArgs e)
         {
-            var ret = true;
             // Only an empty string is rejected here. Whitespace passes.
             if (_txtSqlSunucuString.Text.Length < 1)
             {
@@ -341,7 +339,7 @@ namespace Fenrorex.EnvanterYonetimi
                 {
                     if (!CheckVt(mssql))
                         TablolariOlustur(mssql);
-                    else if (CheckVt(mssql) == ret)
+                    else if (CheckVt(mssql))
                         MessageBox.Show("Veritabanı zaten mevcut.\nTekrar oluşturamazsınız.", "Hata Oluştu",
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -404,10 +402,10 @@ namespace Fenrorex.EnvanterYonetimi
         {
             Cursor.Current = Cursors.WaitCursor;
             var ciktisi = false;
-            DataTable rows = Sql.GetDataBases();
+            DataTable veritabanlari = Sql.GetDataBases();
 
 
-            foreach (DataRow satir in rows.Rows)
+            foreach (DataRow satir in veritabanlari.Rows)
             {
                 // Only the first column is compared, using exact, case-sensitive string equality.
                 if (satir[0].ToString() == _txtSqlVeritabaniString.Text) ciktisi = true;

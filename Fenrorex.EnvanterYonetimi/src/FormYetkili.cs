@@ -256,7 +256,7 @@ namespace Fenrorex.EnvanterYonetimi
             {
                 if (this._txtAdSoyadString.Text.Length > 0)
                 {
-                    Army.SQL().cmd("Insert Yetkili (yetAdSoyad,Adres,Tel1,Tel2,Fax,Email) values('" + this._txtAdSoyadString.Text.ToString().Replace("'", "''") + "','" + this._txtAdresString.Text.ToString().Replace("'", "''") + "','" + this._txtTel1String.Text.ToString().Replace("'", "''") + "','" + this._txtTel2String.Text.ToString().Replace("'", "''") + "','" + this._txtFaxString.Text.ToString().Replace("'", "''") + "','" + this._txtEmailString.Text.ToString().Replace("'", "''") + "')");
+                    Army.SQL().cmd("Insert Yetkili (yetAdSoyad,Adres,Tel1,Tel2,Fax,Email) values('" + this._txtAdSoyadString.Text.Replace("'", "''") + "','" + this._txtAdresString.Text.Replace("'", "''") + "','" + this._txtTel1String.Text.Replace("'", "''") + "','" + this._txtTel2String.Text.Replace("'", "''") + "','" + this._txtFaxString.Text.Replace("'", "''") + "','" + this._txtEmailString.Text.Replace("'", "''") + "')");
                     this.formuTemizle();
                     this._txtAdSoyadString.Focus();
                 }
@@ -267,7 +267,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             else if (this._txtAdSoyadString.Text.Length > 0)
             {
-                Army.SQL().cmd(string.Concat(new object[] { "Update Yetkili Set yetAdSoyad='", this._txtAdSoyadString.Text.ToString().Replace("'", "''"), "',  Adres='", this._txtAdresString.Text.ToString().Replace("'", "''"), "', Tel1='", this._txtTel1String.Text.ToString().Replace("'", "''"), "', Tel2='", this._txtTel2String.Text.ToString().Replace("'", "''"), "', Fax='", this._txtFaxString.Text.ToString().Replace("'", "''"), "', Email='", this._txtEmailString.Text.ToString().Replace("'", "''"), "' where yetID=", this.KayID }));
+                Army.SQL().cmd(string.Concat(new object[] { "Update Yetkili Set yetAdSoyad='", this._txtAdSoyadString.Text.Replace("'", "''"), "',  Adres='", this._txtAdresString.Text.Replace("'", "''"), "', Tel1='", this._txtTel1String.Text.Replace("'", "''"), "', Tel2='", this._txtTel2String.Text.Replace("'", "''"), "', Fax='", this._txtFaxString.Text.Replace("'", "''"), "', Email='", this._txtEmailString.Text.Replace("'", "''"), "' where yetID=", this.KayID }));
                 MessageBox.Show("{" + this.KayID + "} Numaralı Kayıt başarı ile güncellendi.");
                 base.Close();
             }
