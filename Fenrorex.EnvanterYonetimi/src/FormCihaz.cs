@@ -54,7 +54,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
                 catch (Exception err)
                 {
-                    MessageBox.Show("Hata Mesajı:\n" + err.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Hata Mesajı:\n" + err.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Close();
                     return;
                 }
@@ -178,10 +178,10 @@ namespace Fenrorex.EnvanterYonetimi
         public void CMDKaydet()
         {
             // SayiMetni throws on an empty string, so blank amounts become "0" first.
-            if (_txtMaliyetFiyatiMoney.Text.ToString().Length < 1)
+            if (_txtMaliyetFiyatiMoney.Text.Length < 1)
                 _txtMaliyetFiyatiMoney.Text = "0";
 
-            if (_txtZimmetDegeriMoney.Text.ToString().Length < 1)
+            if (_txtZimmetDegeriMoney.Text.Length < 1)
                 _txtZimmetDegeriMoney.Text = "0";
 
             if (_datetimeCihazAlisTarihi.Text.Length < 1)
@@ -232,7 +232,7 @@ namespace Fenrorex.EnvanterYonetimi
                     // Only rows with isDeleted=0 count as duplicates, so a serial that belongs
                     // only to deleted rows can be entered again. Single quotes are doubled so they
                     // stay inside the SQL string literal.
-                    int recordCount = int.Parse(Army.SQL().GetDataCell("SELECT COUNT(*) FROM Cihaz c WHERE c.isDeleted=0 AND c.SeriNoIMEI='" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "'"));
+                    int recordCount = int.Parse(Army.SQL().GetDataCell("SELECT COUNT(*) FROM Cihaz c WHERE c.isDeleted=0 AND c.SeriNoIMEI='" + _txtSeriNoImeiString.Text.Replace("'", "''") + "'"));
                     if (recordCount > 0)
                     {
                         MessageBox.Show("Girdiğiniz SeriNo/IMEI daha önce zaten eklenmiş. Lütfen SeriNo/IMEI'i doğru giriniz.");
@@ -243,7 +243,7 @@ namespace Fenrorex.EnvanterYonetimi
                         // Style 104 in Convert reads dd.mm.yyyy, so the date is written in that
                         // order whatever the current culture.
                         // After the insert the form clears and stays open, and KayID stays zero.
-                        Army.SQL().cmd("Insert Cihaz(ctID,cmID,cmdID,SeriNoIMEI,ServisTag,cAlimTarihi,tID,Aciklama,Maliyet,ZimmetDegeri,MaliyetDoviz,ZimmetDegeriDoviz,DepoId) values('" + IdMetni(_txtCihazTuruInt.Text) + "','" + IdMetni(_txtCihazMarkaInt.Text) + "','" + IdMetni(_txtCihazModelInt.Text) + "','" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "','" + _txtServisTagString.Text.ToString().Replace("'", "''") + "',Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104)," + IdMetni(_txtTedarikciFirmaInt.Text) + ",'" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "'," + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + "," + SayiMetni(_txtZimmetDegeriMoney.Text.ToString()) + ",'" + _txtMaliyetDoviz.Text.ToString().Replace("'", "''") + "','" + _txtZimmetDegeriDoviz.Text.ToString().Replace("'", "''") + "'," + IdMetni(_txtDepoInt.Text.ToString()) + ")");
+                        Army.SQL().cmd("Insert Cihaz(ctID,cmID,cmdID,SeriNoIMEI,ServisTag,cAlimTarihi,tID,Aciklama,Maliyet,ZimmetDegeri,MaliyetDoviz,ZimmetDegeriDoviz,DepoId) values('" + IdMetni(_txtCihazTuruInt.Text) + "','" + IdMetni(_txtCihazMarkaInt.Text) + "','" + IdMetni(_txtCihazModelInt.Text) + "','" + _txtSeriNoImeiString.Text.Replace("'", "''") + "','" + _txtServisTagString.Text.Replace("'", "''") + "',Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104)," + IdMetni(_txtTedarikciFirmaInt.Text) + ",'" + _txtAciklamaString.Text.Replace("'", "''") + "'," + SayiMetni(_txtMaliyetFiyatiMoney.Text) + "," + SayiMetni(_txtZimmetDegeriMoney.Text) + ",'" + _txtMaliyetDoviz.Text.Replace("'", "''") + "','" + _txtZimmetDegeriDoviz.Text.Replace("'", "''") + "'," + IdMetni(_txtDepoInt.Text) + ")");
 
                         formuTemizle();
                     }
@@ -252,15 +252,15 @@ namespace Fenrorex.EnvanterYonetimi
                 default:
                     // Leaves out the row being edited, so keeping its own serial does not count as
                     // a duplicate.
-                    int eskiKayitSayisi = int.Parse(Army.SQL().GetDataCell("SELECT COUNT(*) FROM Cihaz c WHERE c.isDeleted=0 AND c.SeriNoIMEI='" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "' AND c.cID<>" + KayID));
+                    int eskiKayitSayisi = int.Parse(Army.SQL().GetDataCell("SELECT COUNT(*) FROM Cihaz c WHERE c.isDeleted=0 AND c.SeriNoIMEI='" + _txtSeriNoImeiString.Text.Replace("'", "''") + "' AND c.cID<>" + KayID));
                     if (eskiKayitSayisi > 0)
                     {
                         MessageBox.Show("Girdiğiniz SeriNo/IMEI daha önce zaten eklenmiş. Lütfen SeriNo/IMEI'i doğru giriniz.");
                     }
                     else
                     {
-                        Army.SQL().cmd("Update Cihaz Set ctID='" + IdMetni(_txtCihazTuruInt.Text) + "', cmID='" + IdMetni(_txtCihazMarkaInt.Text) + "', cmdID='" + IdMetni(_txtCihazModelInt.Text) + "', SeriNoIMEI='" + _txtSeriNoImeiString.Text.ToString().Replace("'", "''") + "', ServisTag='" + _txtServisTagString.Text.ToString().Replace("'", "''") + "', cAlimTarihi=Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104), tID='" + IdMetni(_txtTedarikciFirmaInt.Text) + "', Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',Maliyet=" + SayiMetni(_txtMaliyetFiyatiMoney.Text.ToString()) + ",ZimmetDegeri="
-                    + SayiMetni(_txtZimmetDegeriMoney.Text.ToString()) + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.ToString().Replace("'", "''") + "',ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.ToString().Replace("'", "''") + "',DepoId=" + IdMetni(_txtDepoInt.Text.ToString()) + " where cID=" + KayID);
+                        Army.SQL().cmd("Update Cihaz Set ctID='" + IdMetni(_txtCihazTuruInt.Text) + "', cmID='" + IdMetni(_txtCihazMarkaInt.Text) + "', cmdID='" + IdMetni(_txtCihazModelInt.Text) + "', SeriNoIMEI='" + _txtSeriNoImeiString.Text.Replace("'", "''") + "', ServisTag='" + _txtServisTagString.Text.Replace("'", "''") + "', cAlimTarihi=Convert(datetime,'" + _datetimeCihazAlisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104), tID='" + IdMetni(_txtTedarikciFirmaInt.Text) + "', Aciklama='" + _txtAciklamaString.Text.Replace("'", "''") + "',Maliyet=" + SayiMetni(_txtMaliyetFiyatiMoney.Text) + ",ZimmetDegeri="
+                    + SayiMetni(_txtZimmetDegeriMoney.Text) + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.Replace("'", "''") + "',ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.Replace("'", "''") + "',DepoId=" + IdMetni(_txtDepoInt.Text) + " where cID=" + KayID);
                         MessageBox.Show("Kayıt {" + this.KayID + "} Güncellendi.");
                         
                         // An update closes the form, while an insert keeps it open for the next
@@ -399,7 +399,7 @@ namespace Fenrorex.EnvanterYonetimi
             String MaxCihazSeriNmb_Gelen = Army.SQL().GetDataCell("SELECT (CASE WHEN MAX(c.SeriNoIMEI) is NULL then '" + Army.GetSetting("OtoSeriSiraString", "SN") + "999999' ELSE MAX(c.SeriNoIMEI) END) FROM Cihaz c WHERE c.SeriNoIMEI LIKE '" + Army.GetSetting("OtoSeriSiraString", "SN") + "%'");
             // Strips the prefix, adds one and puts the prefix back. For example, with prefix "SN",
             // "SN1000041" becomes "SN1000042". A suffix that is not numeric makes int.Parse throw.
-            _txtSeriNoImeiString.Text = Army.GetSetting("OtoSeriSiraString", "SN") + (int.Parse(MaxCihazSeriNmb_Gelen.ToString().Replace(Army.GetSetting("OtoSeriSiraString", "SN"), "")) + 1).ToString();
+            _txtSeriNoImeiString.Text = Army.GetSetting("OtoSeriSiraString", "SN") + (int.Parse(MaxCihazSeriNmb_Gelen.Replace(Army.GetSetting("OtoSeriSiraString", "SN"), "")) + 1).ToString();
         }
 
         private void _txtDepoInt_EditValueChanged(object sender, EventArgs e)

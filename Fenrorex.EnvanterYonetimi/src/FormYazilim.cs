@@ -83,7 +83,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
                 catch (Exception hata)
                 {
-                    MessageBox.Show("Hata Mesajı:\n" + hata.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Hata Mesajı:\n" + hata.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Close();
                 }
             }
@@ -167,7 +167,7 @@ namespace Fenrorex.EnvanterYonetimi
             frm.ForSelection = true;
             // The version list is filtered by the brand's display name, not its ID; when no brand
             // has been picked, the filter is empty.
-            frm.Filtre = _txtYazilimMarkaString.Text.ToString();
+            frm.Filtre = _txtYazilimMarkaString.Text;
             frm.ShowDialog();
             if (Army.EventConfirm == true)
             {
@@ -218,9 +218,9 @@ namespace Fenrorex.EnvanterYonetimi
             // Blank amounts and dates get defaults before validation, so they are never rejected
             // and SayiMetni never sees empty text. These defaults stay on the form even when a
             // later check fails.
-            if (_txtMaliyetFiyatiMoney.Text.ToString().Length < 1)
+            if (_txtMaliyetFiyatiMoney.Text.Length < 1)
                 _txtMaliyetFiyatiMoney.Text = "0";
-            if (_txtZimmetDegeriMoney.Text.ToString().Length < 1)
+            if (_txtZimmetDegeriMoney.Text.Length < 1)
                 _txtZimmetDegeriMoney.Text = "0";
             if (_dtEnvanterGirisTarihi.Text.Length < 1)
                 _dtEnvanterGirisTarihi.DateTime = DateTime.Today;
@@ -274,9 +274,9 @@ namespace Fenrorex.EnvanterYonetimi
                     // changes which rule applies.
                     if (_cbLisansTuru.Text != "VLK/OPEN (Çok Cihaz İçin)")
 
-                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "'";
+                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.LisansNo='" + _txtLisansNoString.Text.Replace("'", "''") + "'";
                     else
-                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND (y.yuID<>" + int.Parse(_txtUreticiFirmaInt.Text.ToString()) + " AND y.LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "')";
+                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND (y.yuID<>" + int.Parse(_txtUreticiFirmaInt.Text) + " AND y.LisansNo='" + _txtLisansNoString.Text.Replace("'", "''") + "')";
                     int varmi = int.Parse(Army.SQL().GetDataCell(sqlsorgu));
 
                     if (varmi > 0)
@@ -310,16 +310,16 @@ namespace Fenrorex.EnvanterYonetimi
                                         + int.Parse(_txtUreticiFirmaInt.Text) + ",\n"
                                         + int.Parse(_txtYazilimAdiInt.Text) + ",\n"
                                         + int.Parse(_txtSurumInt.Text) + ",\n"
-                                        + "'" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "',\n"
+                                        + "'" + _txtLisansNoString.Text.Replace("'", "''") + "',\n"
                                         + "Convert(datetime,'" + _dtLisansBaslangic.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
                                         + "Convert(datetime,'" + _dtLisansBitis.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
                                         + "'" + _cbLisansTuru.Text.Trim().Replace("'", "''") + "',\n"
                                         + int.Parse(_txtTedarikciFirmaInt.Text) + ",\n"
-                                        + "'" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',\n"
+                                        + "'" + _txtAciklamaString.Text.Replace("'", "''") + "',\n"
                                         + SayiMetni(_txtMaliyetFiyatiMoney.Text) + ",\n" //money
-                                        + "'" + _txtMaliyetDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "',\n"
+                                        + "'" + _txtMaliyetDoviz.Text.Replace(",", ".").Replace("'", "''") + "',\n"
                                         + SayiMetni(_txtZimmetDegeriMoney.Text) + ",\n" //money
-                                        + "'" + _txtZimmetDegeriDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "',\n"
+                                        + "'" + _txtZimmetDegeriDoviz.Text.Replace(",", ".").Replace("'", "''") + "',\n"
                                         + "Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"
                                         + int.Parse(_txtDepoInt.Text)
                                         + "\n)";
@@ -337,9 +337,9 @@ namespace Fenrorex.EnvanterYonetimi
                     // edited is excluded so it does not count against itself.
                     if (_cbLisansTuru.Text != "VLK/OPEN (Çok Cihaz İçin)")
 
-                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.yID<>" + KayID + " AND y.LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "'";
+                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.yID<>" + KayID + " AND y.LisansNo='" + _txtLisansNoString.Text.Replace("'", "''") + "'";
                     else
-                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.yID<>" + KayID + " AND (y.yuID<>" + int.Parse(_txtUreticiFirmaInt.Text.ToString()) + " AND y.LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "')";
+                        sqlsorgu = "SELECT COUNT(*) FROM Yazilim y WHERE y.isDeleted=0 AND y.yID<>" + KayID + " AND (y.yuID<>" + int.Parse(_txtUreticiFirmaInt.Text) + " AND y.LisansNo='" + _txtLisansNoString.Text.Replace("'", "''") + "')";
                     int varmi = int.Parse(Army.SQL().GetDataCell(sqlsorgu));
 
                     if (varmi > 0)
@@ -354,16 +354,16 @@ namespace Fenrorex.EnvanterYonetimi
                                    + "yuID='" + int.Parse(_txtUreticiFirmaInt.Text) + "', "
                                    + "yiID='" + int.Parse(_txtYazilimAdiInt.Text) + "', "
                                    + "ysID='" + int.Parse(_txtSurumInt.Text) + "', "
-                                   + "LisansNo='" + _txtLisansNoString.Text.ToString().Replace("'", "''") + "', "
+                                   + "LisansNo='" + _txtLisansNoString.Text.Replace("'", "''") + "', "
                                    + "LisBasTarih=Convert(datetime,'" + _dtLisansBaslangic.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),"
                                    + "LisBitTarih=Convert(datetime,'" + _dtLisansBitis.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104), "
                                    + "LisTuru='" + _cbLisansTuru.Text.Trim().Replace("'", "''") + "',"
                                    + "tID='" + int.Parse(_txtTedarikciFirmaInt.Text) + "',"
-                                   + "Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''") + "',"
+                                   + "Aciklama='" + _txtAciklamaString.Text.Replace("'", "''") + "',"
                                    + "Maliyet=" + SayiMetni(_txtMaliyetFiyatiMoney.Text) + "" //money
-                                   + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "'"
+                                   + ",MaliyetDoviz='" + _txtMaliyetDoviz.Text.Replace(",", ".").Replace("'", "''") + "'"
                                    + ",ZimmetDegeri=" + SayiMetni(_txtZimmetDegeriMoney.Text) + "" //money
-                                   + ",ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.ToString().Replace(",", ".").Replace("'", "''") + "'"
+                                   + ",ZimmetDegeriDoviz='" + _txtZimmetDegeriDoviz.Text.Replace(",", ".").Replace("'", "''") + "'"
                                    + ",EnvanterGirisTarihi=Convert(datetime,'" + _dtEnvanterGirisTarihi.DateTime.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),"
                                    + "DepoId=" + int.Parse(_txtDepoInt.Text) + " where yID=" + KayID);
                         MessageBox.Show("Kayıt {" + KayID + "} Güncellendi.");
