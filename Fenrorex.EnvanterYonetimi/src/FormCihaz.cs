@@ -384,9 +384,9 @@ namespace Fenrorex.EnvanterYonetimi
             // confirmation.
             if (KayID > 0)
             {
-                PopupAreYouSure frm = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Bu eski bir kayıt.\nEski kayıtların zaten Serinumaraları tanımlıdır.\nBu işlem kayıtlı seri numasını değişmenize yol açar.\nDevam etmek istediğinize emin misiniz?";
-                frm.ShowDialog();
+                frmConf.ShowDialog();
                 if (!Army.EventConfirm)
                 {
                     return;
@@ -409,7 +409,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDizayn_Click(object sender, EventArgs e)
         {
-            DataTable data = new DataTable();
+            DataTable etiket = new DataTable();
             String CMD;
 
             // A label can only be built from a saved row, so a new record is turned away.
@@ -443,11 +443,11 @@ namespace Fenrorex.EnvanterYonetimi
                     "LEFT JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\n" +
                     "WHERE (Cihaz.isDeleted = 0) AND (Cihaz.cID = " + KayID + ")\n";
 
-                    data = Army.SQL().GetDataTable(CMD);
+                    etiket = Army.SQL().GetDataTable(CMD);
 
                     // The table name and the registered name must both be "Etiket" to match the
                     // data source the report file refers to.
-                    data.TableName = "Etiket";
+                    etiket.TableName = "Etiket";
 
                     // The single & evaluates both sides, so File.Exists runs even when the setting
                     // is empty. Without a file the designer still opens with the data registered
@@ -458,7 +458,7 @@ namespace Fenrorex.EnvanterYonetimi
                     }
 
 
-                    FReport.RegisterData(data, "Etiket");
+                    FReport.RegisterData(etiket, "Etiket");
                     FReport.GetDataSource("Etiket").Enabled = true;
 
                     FReport.Design();
@@ -470,7 +470,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOnizleme_Click(object sender, EventArgs e)
         {
-            DataTable data = new DataTable();
+            DataTable etiket = new DataTable();
             String CMD;
             switch (KayID)
             {
@@ -503,14 +503,14 @@ namespace Fenrorex.EnvanterYonetimi
                         "LEFT JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\n" +
                         "WHERE (Cihaz.isDeleted = 0) AND (Cihaz.cID = " + KayID + ")\n";
 
-                        data = Army.SQL().GetDataTable(CMD);
+                        etiket = Army.SQL().GetDataTable(CMD);
 
-                        data.TableName = "Etiket";
+                        etiket.TableName = "Etiket";
 
                         FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
 
 
-                        FReport.RegisterData(data, "Etiket");
+                        FReport.RegisterData(etiket, "Etiket");
                         FReport.GetDataSource("Etiket").Enabled = true;
 
 
@@ -526,7 +526,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazdir_Click(object sender, EventArgs e)
         {
-            DataTable data = new DataTable();
+            DataTable etiket = new DataTable();
             String CMD;
             switch (KayID)
             {
@@ -557,14 +557,14 @@ namespace Fenrorex.EnvanterYonetimi
                         "LEFT JOIN CihazTur ON Cihaz.ctID = CihazTur.ctID\n" +
                         "WHERE (Cihaz.isDeleted = 0) AND (Cihaz.cID = " + KayID + ")\n";
 
-                        data = Army.SQL().GetDataTable(CMD);
+                        etiket = Army.SQL().GetDataTable(CMD);
 
-                        data.TableName = "Etiket";
+                        etiket.TableName = "Etiket";
 
                         FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForCihaz);
 
 
-                        FReport.RegisterData(data, "Etiket");
+                        FReport.RegisterData(etiket, "Etiket");
                         FReport.GetDataSource("Etiket").Enabled = true;
 
 

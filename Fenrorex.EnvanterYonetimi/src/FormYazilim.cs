@@ -126,7 +126,7 @@ namespace Fenrorex.EnvanterYonetimi
         public void ParaBirimleriListeGuncelle()
         {
             DataTable getir = Army.SQL().GetDataTable("Select * from ParaBirimleri");
-            string osl = "";
+            string defaultValue = "";
             _txtMaliyetDoviz.Properties.Items.Clear();
             _txtZimmetDegeriDoviz.Properties.Items.Clear();
             if (getir.Rows.Count > 0)
@@ -136,14 +136,14 @@ namespace Fenrorex.EnvanterYonetimi
                     // When several rows are flagged as default, the last one read wins; when none
                     // is, both currency combos end up empty.
                     if (bool.Parse(dr["isDefault"].ToString()))
-                        osl = dr["Sembol"].ToString();
+                        defaultValue = dr["Sembol"].ToString();
 
                     _txtMaliyetDoviz.Properties.Items.Add(dr["Sembol"].ToString());
                     _txtZimmetDegeriDoviz.Properties.Items.Add(dr["Sembol"].ToString());
                 }
             }
-            _txtMaliyetDoviz.Text = osl;
-            _txtZimmetDegeriDoviz.Text = osl;
+            _txtMaliyetDoviz.Text = defaultValue;
+            _txtZimmetDegeriDoviz.Text = defaultValue;
         }
 
         private void _btnSecUretici_Click(object sender, EventArgs e)
@@ -211,7 +211,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
 
         /// <summary>
-        /// Veri Tabanına Kaydetme İşlemini Gerçekleştürir.
+        /// Veri Tabanına Kaydetme İşlemini Gerçekleştirir.
         /// </summary>
         public void CMDKaydet()
         {
@@ -410,7 +410,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazdir_Click(object sender, EventArgs e)
         {
-            DataTable SqDataScource = new DataTable();
+            DataTable etiket = new DataTable();
 
             // Labels are built from the saved row, so a form that has not been saved (KayID 0)
             // cannot print.
@@ -446,10 +446,10 @@ namespace Fenrorex.EnvanterYonetimi
                     + "LEFT JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\n"
                     + "LEFT JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\n"
                     + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
-                    SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
-                    SqDataScource.TableName = "Etiket";
+                    etiket = Army.SQL().GetDataTable(Sqlkomut);
+                    etiket.TableName = "Etiket";
                     FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
-                    FReport.RegisterData(SqDataScource, "Etiket");
+                    FReport.RegisterData(etiket, "Etiket");
 
                     FReport.GetDataSource("Etiket").Enabled = true;
                     FReport.Print();
@@ -463,7 +463,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDizayn_Click(object sender, EventArgs e)
         {
-            DataTable SqDataScource = new DataTable();
+            DataTable etiket = new DataTable();
             if (KayID == 0)
             {
                 MessageBox.Show("Etiket Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -490,15 +490,15 @@ namespace Fenrorex.EnvanterYonetimi
                 + "LEFT JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\n"
                 + "LEFT JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\n"
                 + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
-                SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
-                SqDataScource.TableName = "Etiket";
+                etiket = Army.SQL().GetDataTable(Sqlkomut);
+                etiket.TableName = "Etiket";
                 // The designer opens even when no label file is configured, so a new layout can be
                 // built against the registered Etiket data.
                 if (Army.ReportForYazilim.Length > 0 & System.IO.File.Exists(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim))
                 {
                     FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
                 }
-                FReport.RegisterData(SqDataScource, "Etiket");
+                FReport.RegisterData(etiket, "Etiket");
 
                 FReport.GetDataSource("Etiket").Enabled = true;
                 FReport.Design();
@@ -507,7 +507,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOnizleme_Click(object sender, EventArgs e)
         {
-            DataTable SqDataScource = new DataTable();
+            DataTable etiket = new DataTable();
 
             if (KayID == 0)
             {
@@ -537,10 +537,10 @@ namespace Fenrorex.EnvanterYonetimi
                     + "LEFT JOIN YazilimUretici ON Yazilim.yuID = YazilimUretici.yuID\n"
                     + "LEFT JOIN YazilimIsim ON Yazilim.yiID = YazilimIsim.yiID\n"
                     + "WHERE (Yazilim.isDeleted = 0) AND (Yazilim.yID = " + KayID + ")\n";
-                    SqDataScource = Army.SQL().GetDataTable(Sqlkomut);
-                    SqDataScource.TableName = "Etiket";
+                    etiket = Army.SQL().GetDataTable(Sqlkomut);
+                    etiket.TableName = "Etiket";
                     FReport.Load(Army.ProgramBaseEnvironmentPath + Army.ReportForYazilim);
-                    FReport.RegisterData(SqDataScource, "Etiket");
+                    FReport.RegisterData(etiket, "Etiket");
 
                     FReport.GetDataSource("Etiket").Enabled = true;
                     FReport.Show();
