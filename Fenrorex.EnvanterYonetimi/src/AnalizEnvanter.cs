@@ -89,7 +89,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception ex)
             {
                 ds = null;
-                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -215,7 +215,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception ex)
             {
                 ds = null;
-                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -370,7 +370,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
     }

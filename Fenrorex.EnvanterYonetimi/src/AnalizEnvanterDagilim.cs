@@ -54,7 +54,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -115,7 +115,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception ex)
             {
                 ds = null;
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -225,7 +225,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -239,7 +239,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -274,7 +274,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception ex)
             {
                 ds = null;
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -121,7 +121,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception exc)
             {
                 ds = null;
-                MessageBox.Show(exc.Message.ToString());
+                MessageBox.Show(exc.Message);
             }
         }
 
@@ -324,7 +324,7 @@ namespace Fenrorex.EnvanterYonetimi
             catch (Exception exc)
             {
                 ds = null;
-                MessageBox.Show(exc.Message.ToString());
+                MessageBox.Show(exc.Message);
             }
 
         }
@@ -433,7 +433,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
             }
             catch (Exception ex)
-            { MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            { MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void _btnYazdir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -474,7 +474,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
             }
             catch (Exception ex)
-            { MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            { MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         
