@@ -25,11 +25,11 @@ namespace Fenrorex.EnvanterYonetimi
         }
         public void KDuzenle()
         {
-            FormZimmet p = new FormZimmet();
-            p.EvrakCinsi = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[1].Text);
-            p.KayID = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text);
-            p.ShowDialog();
-            p.Dispose();
+            FormZimmet frm = new FormZimmet();
+            frm.EvrakCinsi = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[1].Text);
+            frm.KayID = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text);
+            frm.ShowDialog();
+            frm.Dispose();
             ZimmetYukle(ListeFiltre);
         }
         
@@ -97,11 +97,9 @@ where zd.zID=ZimmetKutuk.zID AND zd.UrunTipi=2
 ";
             sqlzDetayFilter += @"AND (yu.yuFirmaUnvan like '%" + aranan + "%' or yi.yiAdi like '%" + aranan + "%' or ys.ySurum like '%" + aranan + "%' or y.LisansNo like '%" + aranan + "%' or y.Aciklama like '%" + aranan + "%' or zd.Aciklama like '%" + aranan + @"%'))ZDETAY)>0)
 ";
-            switch (filtre)
+            if (filtre == "%")
             {
-                case "%":
-                    sqlzDetayFilter = "";
-                    break;
+                sqlzDetayFilter = "";
             }
             string query = @"SELECT 
 ZimmetKutuk.zID [ID],
@@ -213,10 +211,10 @@ ORDER BY Zimmet.ID
             {
                 if (Army.UserTipi == 1)
                 {
-                    int id = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text.ToString());
-                    PopupAreYouSure p = new PopupAreYouSure();
+                    int id = int.Parse(_lwZimmetEvraklari.SelectedItems[0].SubItems[0].Text);
+                    PopupAreYouSure frmConf = new PopupAreYouSure();
                     Army.EventMessage = "Seçilen Zimmet Evrağı{" + id + "}'na ait tüm kayıtlar silinecek,\n Emin misiniz?";
-                    p.ShowDialog();
+                    frmConf.ShowDialog();
                     if (Army.EventConfirm)
                     {
                         Army.SQL().cmd("Update ZimmetHDetay SET isDeleted=1 where zID="+id);
@@ -260,10 +258,10 @@ ORDER BY Zimmet.ID
             }
             else
             {
-                FormZimmet p = new FormZimmet();
-                p.EvrakCinsi = 1;
-                p.KayID = 0;
-                p.ShowDialog();
+                FormZimmet frm = new FormZimmet();
+                frm.EvrakCinsi = 1;
+                frm.KayID = 0;
+                frm.ShowDialog();
                 ZimmetYukle("%");
             }
         }
@@ -276,17 +274,17 @@ ORDER BY Zimmet.ID
             }
             else
             {
-                FormZimmet p = new FormZimmet();
-                p.EvrakCinsi = -1;
-                p.KayID = 0;
-                p.ShowDialog();
+                FormZimmet frm = new FormZimmet();
+                frm.EvrakCinsi = -1;
+                frm.KayID = 0;
+                frm.ShowDialog();
                 ZimmetYukle("%");
             }
         }
 
         private void _btnAra_Click(object sender, EventArgs e)
         {
-            ListeFiltre = _txtAraString.Text.ToString();
+            ListeFiltre = _txtAraString.Text;
             ZimmetYukle(ListeFiltre);
             _txtAraString.Focus();
         }
@@ -301,7 +299,7 @@ ORDER BY Zimmet.ID
 
         private void _btnAramaListesiniGuncelle_Click(object sender, EventArgs e)
         {
-            ListeFiltre = _txtAraString.Text.ToString();
+            ListeFiltre = _txtAraString.Text;
             ZimmetYukle(ListeFiltre);
             _txtAraString.Focus();
         }
