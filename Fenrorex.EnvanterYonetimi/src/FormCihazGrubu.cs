@@ -34,7 +34,7 @@ namespace Fenrorex.EnvanterYonetimi
                 {
                     if (_txtCihazTuru.Text.Length>0)
                        {
-                           Army.SQL().cmd("Insert CihazTur (ChzTur) values('" + _txtCihazTuru.Text.ToString().Replace("'","''") + "')");
+                           Army.SQL().cmd("Insert CihazTur (ChzTur) values('" + _txtCihazTuru.Text.Replace("'","''") + "')");
                            _txtCihazTuru.Text = "";
                            _txtCihazTuru.Focus();
                        }
@@ -47,7 +47,7 @@ namespace Fenrorex.EnvanterYonetimi
                 {
                     if (_txtCihazTuru.Text.Length>0)
                        {
-                           Army.SQL().cmd("Update CihazTur Set ChzTur='" + _txtCihazTuru.Text.ToString().Replace("'","''") + "' where ctID=" + KayID);
+                           Army.SQL().cmd("Update CihazTur Set ChzTur='" + _txtCihazTuru.Text.Replace("'","''") + "' where ctID=" + KayID);
                            MessageBox.Show("{"+KayID+"} Numaralı Kayıt Başarı ile Güncellendi. ");
                           
                            this.Close();

@@ -153,7 +153,7 @@ namespace Fenrorex.EnvanterYonetimi
                 case 0: // Yeni Kayıt
                     if (_txtCihazMarkaString.Text.Length > 0)
                     {
-                        Army.SQL().cmd("Insert CihazMarka (ChzMarka) values('" + _txtCihazMarkaString.Text.ToString().Replace("'", "''") + "')");
+                        Army.SQL().cmd("Insert CihazMarka (ChzMarka) values('" + _txtCihazMarkaString.Text.Replace("'", "''") + "')");
                         _txtCihazMarkaString.Text = "";
                         _txtCihazMarkaString.Focus();
                     }
@@ -163,7 +163,7 @@ namespace Fenrorex.EnvanterYonetimi
                 default: // Kayıt Düzelt
                     if (_txtCihazMarkaString.Text.Length > 0)
                     {
-                        Army.SQL().cmd("Update CihazMarka Set ChzMarka='" + _txtCihazMarkaString.Text.ToString().Replace("'", "''") + "' where cmID=" + KayID);
+                        Army.SQL().cmd("Update CihazMarka Set ChzMarka='" + _txtCihazMarkaString.Text.Replace("'", "''") + "' where cmID=" + KayID);
                         MessageBox.Show("{" + KayID + "} Numaralı Kayıt Başarı ile Güncellendi. ");
                         this.Close();
                     }

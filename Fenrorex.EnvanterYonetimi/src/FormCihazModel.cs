@@ -243,7 +243,7 @@ namespace Fenrorex.EnvanterYonetimi
                 return;
                 }
                 else
-                {Army.SQL().cmd("Insert CihazModel (ChzModel,cmID) values('" + _txtCihazModelString.Text.ToString().Replace("'", "''") +  "','" + _txtMarkaInt.Text+ "')");
+                {Army.SQL().cmd("Insert CihazModel (ChzModel,cmID) values('" + _txtCihazModelString.Text.Replace("'", "''") +  "','" + _txtMarkaInt.Text+ "')");
                 formuTemizle();}
             }
             else
@@ -260,7 +260,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
                 else
                 {
-                    Army.SQL().cmd("Update CihazModel Set ChzModel='" + _txtCihazModelString.Text.ToString().Replace("'", "''") + "', cmID='" + _txtMarkaInt.Text + "' where cmdID="+ KayID);
+                    Army.SQL().cmd("Update CihazModel Set ChzModel='" + _txtCihazModelString.Text.Replace("'", "''") + "', cmID='" + _txtMarkaInt.Text + "' where cmdID="+ KayID);
                     MessageBox.Show("Kayıt {" + KayID + "} Güncellendi.");
                     this.Close();
                 }

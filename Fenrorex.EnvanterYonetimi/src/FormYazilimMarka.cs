@@ -151,7 +151,7 @@ namespace Fenrorex.EnvanterYonetimi {
                 {
                     // Single quotes are doubled so a name containing an apostrophe stays inside
                     // the SQL string literal.
-                    Army.SQL().cmd("Insert YazilimIsim (yiAdi) values('" + _txtYazilimAdiString.Text.ToString().Replace("'", "''") + "')");
+                    Army.SQL().cmd("Insert YazilimIsim (yiAdi) values('" + _txtYazilimAdiString.Text.Replace("'", "''") + "')");
                     // After an insert the form stays open and is cleared for the next name, while
                     // an update closes it.
                     _txtYazilimAdiString.Text = "";
@@ -166,7 +166,7 @@ namespace Fenrorex.EnvanterYonetimi {
                 if (_txtYazilimAdiString.Text.Length > 0)
                 {
                     Army.SQL().cmd("Update YazilimIsim Set yiAdi='"
-                        + _txtYazilimAdiString.Text.ToString().Replace("'", "''")
+                        + _txtYazilimAdiString.Text.Replace("'", "''")
                         + "' where yiID=" + KayID);
                     MessageBox.Show("{" + KayID + "} Numaralı Kayıt başarı ile güncellendi.");
                     Close();

@@ -78,7 +78,7 @@ namespace Fenrorex.EnvanterYonetimi
         else
         {
           // Doubling single quotes keeps the typed version inside the SQL string literal.
-          Army.SQL().cmd("Insert YazilimSurum (ySurum,yiID) values('" + _txtYazilimSurumString.Text.ToString().Replace("'", "''") + "'," + yiID + ")");
+          Army.SQL().cmd("Insert YazilimSurum (ySurum,yiID) values('" + _txtYazilimSurumString.Text.Replace("'", "''") + "'," + yiID + ")");
           // An insert clears the form for the next entry; an update closes it instead.
           formuTemizle();
         }
@@ -95,7 +95,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
         else
         {
-          Army.SQL().cmd("Update YazilimSurum Set ySurum='" + _txtYazilimSurumString.Text.ToString().Replace("'", "''") + "', yiID=" + yiID + " where ysID=" + KayID);
+          Army.SQL().cmd("Update YazilimSurum Set ySurum='" + _txtYazilimSurumString.Text.Replace("'", "''") + "', yiID=" + yiID + " where ysID=" + KayID);
           MessageBox.Show("Kayıt {" + KayID + "} Güncellendi.");
           this.Close();
         }

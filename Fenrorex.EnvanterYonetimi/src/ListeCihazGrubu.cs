@@ -126,7 +126,7 @@ namespace Fenrorex.EnvanterYonetimi
         {
             // Doubling single quotes keeps search text such as O'Brien inside the SQL literal. An
             // empty box gives '%%', which lists every non-deleted group.
-            string SQLStr = "Select \nctID,\nChzTur \nfrom CihazTur \nwhere isDeleted=0 AND \nChzTur like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%'";
+            string SQLStr = "Select \nctID,\nChzTur \nfrom CihazTur \nwhere isDeleted=0 AND \nChzTur like '%" + _txtAraString.Text.Replace("'", "''") + "%'";
             _lwCihazTurleri.Items.Clear();
             System.Data.DataTable dt = Army.SQL().GetDataTable(SQLStr);
             foreach (System.Data.DataRow drr in dt.Rows)

@@ -279,7 +279,7 @@ namespace Fenrorex.EnvanterYonetimi
                 if (Army.EventConfirm == true)
                 {
                     Army.SQL().cmd("Update CihazMarka SET isDeleted=1 where cmID=" +
-                        _lwCihazMarkalari.SelectedItems[0].SubItems[0].Text.ToString());
+                        _lwCihazMarkalari.SelectedItems[0].SubItems[0].Text);
 
                     MessageBox.Show("Seçilen Marka Silindi.", "Kayıt Silindi.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ChzMarkaYukle();
@@ -322,8 +322,8 @@ namespace Fenrorex.EnvanterYonetimi
             string sorgu = "Select cmID, ChzMarka \n" +
              "from CihazMarka \n" +
              "where isDeleted=0 and cmID>0 and \n" +
-             "(cmID like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or \n" +
-             "ChzMarka like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%')  ";
+             "(cmID like '%" + _txtAraString.Text.Replace("'", "''") + "%' or \n" +
+             "ChzMarka like '%" + _txtAraString.Text.Replace("'", "''") + "%')  ";
 
             _lwCihazMarkalari.Items.Clear();
             DataTable chzmarkatable = Army.SQL().GetDataTable(sorgu);

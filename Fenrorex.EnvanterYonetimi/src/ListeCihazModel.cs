@@ -44,7 +44,7 @@ namespace Fenrorex.EnvanterYonetimi
                             "CihazMarka AS cm ON cmd.cmID = cm.cmID\n" +
                             "WHERE\n" +
                             "cmd.isDeleted=0 AND cm.ChzMarka LIKE '" +
-                            Filtre.ToString().Replace("'", "''") + "%'\n";
+                            Filtre.Replace("'", "''") + "%'\n";
             
             _lwCihazModelleri.Items.Clear();
 
@@ -178,7 +178,7 @@ namespace Fenrorex.EnvanterYonetimi
                             "LEFT JOIN CihazMarka ON CihazModel.cmID = CihazMarka.cmID\n" +
                             "WHERE \n(CihazModel.isDeleted = 0) AND \n" +
                             "(CihazModel.ChzModel+CihazMarka.ChzMarka like '%" +
-                            _txtAraString.Text.ToString().Replace("'", "''") + "%')\n";
+                            _txtAraString.Text.Replace("'", "''") + "%')\n";
 
             _lwCihazModelleri.Items.Clear();
 

@@ -291,7 +291,7 @@ namespace Fenrorex.EnvanterYonetimi
                 fKayit.ShowDialog();
                 if (Army.EventConfirm)
                 {
-                    Army.SQL().cmd("Update YazilimIsim SET isDeleted=1 where yiID=" + _lwYazilimIsimListesi.SelectedItems[0].SubItems[0].Text.ToString());
+                    Army.SQL().cmd("Update YazilimIsim SET isDeleted=1 where yiID=" + _lwYazilimIsimListesi.SelectedItems[0].SubItems[0].Text);
                     MessageBox.Show("Seçilen Yazılım Adı Silindi.", "Kayıt Silindi.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     YazilimIsimYukle();
                 }
@@ -327,7 +327,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnAra_Click(object sender, EventArgs e)
         {
-            string sSQL = "Select yiID, yiAdi \nfrom YazilimIsim \nwhere isDeleted=0 and \nyiAdi like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%'";
+            string sSQL = "Select yiID, yiAdi \nfrom YazilimIsim \nwhere isDeleted=0 and \nyiAdi like '%" + _txtAraString.Text.Replace("'", "''") + "%'";
 
             _lwYazilimIsimListesi.Items.Clear();
 

@@ -21,7 +21,7 @@ ys.ySurum [Sürüm],
 yi.yiAdi [Yazılım]
 	FROM YazilimSurum AS ys
 	LEFT JOIN YazilimIsim AS yi ON ys.yiID = yi.yiID
-WHERE ys.isDeleted=0 AND yi.yiAdi LIKE '"+Filtre.ToString().Replace("'","''")+@"%'
+WHERE ys.isDeleted=0 AND yi.yiAdi LIKE '"+Filtre.Replace("'","''")+@"%'
 ";
 
             _lwYazilimSurumListesi.Items.Clear();
@@ -99,7 +99,7 @@ yi.yiAdi [Yazılım]
 	FROM YazilimSurum AS ys
 	LEFT JOIN YazilimIsim AS yi ON ys.yiID = yi.yiID
 WHERE ys.isDeleted=0 AND 
-ys.ySurum+yi.yiAdi like '%" + _txtAraString.Text.ToString().Replace("'","''") + @"%'
+ys.ySurum+yi.yiAdi like '%" + _txtAraString.Text.Replace("'","''") + @"%'
 ";
 
             _lwYazilimSurumListesi.Items.Clear();

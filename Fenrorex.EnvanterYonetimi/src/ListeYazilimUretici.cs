@@ -129,9 +129,9 @@ namespace Fenrorex.EnvanterYonetimi
             // Single quotes are doubled so a name like O'Neil stays inside the LIKE literal. Empty
             // text becomes '%%' and lists every undeleted row. Phone and fax columns are not
             // searched.
-            string StrSQL = "Select \nyuID,\nyuFirmaUnvan,\nAdres,\nTel1,\nTel2,\nFax,\nEmail \nfrom YazilimUretici \nwhere isDeleted=0  AND  \n(yuFirmaUnvan like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or  \n" +
-                "Adres like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or  \n" +
-                "Email like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%') ";
+            string StrSQL = "Select \nyuID,\nyuFirmaUnvan,\nAdres,\nTel1,\nTel2,\nFax,\nEmail \nfrom YazilimUretici \nwhere isDeleted=0  AND  \n(yuFirmaUnvan like '%" + _txtAraString.Text.Replace("'", "''") + "%' or  \n" +
+                "Adres like '%" + _txtAraString.Text.Replace("'", "''") + "%' or  \n" +
+                "Email like '%" + _txtAraString.Text.Replace("'", "''") + "%') ";
 
             _lwYazilimUreticileri.Items.Clear();
             DataTable dtable = Army.SQL().GetDataTable(StrSQL);
