@@ -53,9 +53,9 @@ namespace Fenrorex.EnvanterYonetimi
         #region Controls
         public void KDuzenle()
         {
-            FormCihazGrubu sNc = new FormCihazGrubu();
-            sNc.KayID = int.Parse(_lwCihazTurleri.SelectedItems[0].SubItems[0].Text);
-            sNc.ShowDialog();
+            FormCihazGrubu frm = new FormCihazGrubu();
+            frm.KayID = int.Parse(_lwCihazTurleri.SelectedItems[0].SubItems[0].Text);
+            frm.ShowDialog();
             // Reloads after the modal editor closes so edits show.
             ChzTurYukle();
         }
@@ -77,9 +77,9 @@ namespace Fenrorex.EnvanterYonetimi
         {
             if (_lwCihazTurleri.SelectedItems.Count > 0)
             {
-                PopupAreYouSure eac = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Seçilen Cihaz Türü Silinecek,\nEmin misiniz?";
-                eac.ShowDialog();
+                frmConf.ShowDialog();
                 if (Army.EventConfirm == true)
                 {
                     // Soft delete: the row stays in CihazTur, but every query here filters on
@@ -93,8 +93,8 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYeni_Click(object sender, EventArgs e)
         {
-            FormCihazGrubu TxF = new FormCihazGrubu();
-            TxF.ShowDialog();
+            FormCihazGrubu frm = new FormCihazGrubu();
+            frm.ShowDialog();
             ChzTurYukle();
         }
 

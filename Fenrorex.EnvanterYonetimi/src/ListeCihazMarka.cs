@@ -254,9 +254,9 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void KDuzenle()
         {
-            FormCihazMarka db = new FormCihazMarka();
-            db.KayID = int.Parse(_lwCihazMarkalari.SelectedItems[0].SubItems[0].Text);
-            db.ShowDialog();
+            FormCihazMarka frm = new FormCihazMarka();
+            frm.KayID = int.Parse(_lwCihazMarkalari.SelectedItems[0].SubItems[0].Text);
+            frm.ShowDialog();
             ChzMarkaYukle();
         }
 
@@ -302,8 +302,8 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYeni_Click(object sender, EventArgs e)
         {
-            FormCihazMarka db = new FormCihazMarka();
-            db.ShowDialog();
+            FormCihazMarka frm = new FormCihazMarka();
+            frm.ShowDialog();
             ChzMarkaYukle();
         }
 

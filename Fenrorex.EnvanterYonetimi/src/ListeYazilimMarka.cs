@@ -286,9 +286,9 @@ namespace Fenrorex.EnvanterYonetimi
         {
             if (_lwYazilimIsimListesi.SelectedItems.Count > 0)
             {
-                PopupAreYouSure fKayit = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Seçilen Yazılım Adı Silinecek,\n" + "Emin misiniz?";
-                fKayit.ShowDialog();
+                frmConf.ShowDialog();
                 if (Army.EventConfirm)
                 {
                     Army.SQL().cmd("Update YazilimIsim SET isDeleted=1 where yiID=" + _lwYazilimIsimListesi.SelectedItems[0].SubItems[0].Text);

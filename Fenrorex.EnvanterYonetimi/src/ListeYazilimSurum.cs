@@ -58,9 +58,9 @@ WHERE ys.isDeleted=0 AND yi.yiAdi LIKE '"+Filtre.Replace("'","''")+@"%'
 
         private void silToolStripMenuItem_Click(object sender, EventArgs e) {
             if(_lwYazilimSurumListesi.SelectedItems.Count > 0) {
-                PopupAreYouSure frm = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Seçilen Yazılım Sürümü Silinecek,\nEmin misiniz?";
-                frm.ShowDialog();
+                frmConf.ShowDialog();
                 if(Army.EventConfirm) {
                     Army.SQL().cmd("Update YazilimSurum SET isDeleted=1 where ysID=" + int.Parse(_lwYazilimSurumListesi.SelectedItems[0].SubItems[0].Text).ToString());
                     MessageBox.Show("Seçilen Yazılım Sürümü Silindi.", "Kayıt Silindi.", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -53,10 +53,10 @@ namespace Fenrorex.EnvanterYonetimi
 
         public void KDuzenle()
         {
-            FormYazilimUretici kf = new FormYazilimUretici();
-            kf.KayID = int.Parse(_lwYazilimUreticileri.SelectedItems[0].SubItems[0].Text);
-            kf.ShowDialog();
-            kf.Dispose();
+            FormYazilimUretici frm = new FormYazilimUretici();
+            frm.KayID = int.Parse(_lwYazilimUreticileri.SelectedItems[0].SubItems[0].Text);
+            frm.ShowDialog();
+            frm.Dispose();
             // Reloads whether or not the edit dialog saved anything.
             YazilimUreticiYukle();
         }
@@ -77,9 +77,9 @@ namespace Fenrorex.EnvanterYonetimi
         {
             if (_lwYazilimUreticileri.SelectedItems.Count > 0)
             {
-                PopupAreYouSure puAYS = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Seçilen Yazılım Üretici Silinecek,\nEmin misiniz?";
-                puAYS.ShowDialog();
+                frmConf.ShowDialog();
 
                 // Read only after the popup has closed, so the update runs only on a confirmed
                 // answer.
@@ -109,8 +109,8 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYeni_Click(object sender, EventArgs e)
         {
-            FormYazilimUretici yzui = new FormYazilimUretici();
-            yzui.ShowDialog();
+            FormYazilimUretici frm = new FormYazilimUretici();
+            frm.ShowDialog();
             YazilimUreticiYukle();
         }
 
