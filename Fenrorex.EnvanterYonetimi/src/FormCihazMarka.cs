@@ -7,7 +7,7 @@ using System.Drawing;
 namespace Fenrorex.EnvanterYonetimi
 {
     /// <summary>
-    /// Cihazların Markaları Tablom.
+    /// Cihaz Marka Tanıtım Kartı.
     /// </summary>
     // ReSharper disable InconsistentNaming
     public class FormCihazMarka : DevExpress.XtraEditors.XtraForm
@@ -18,7 +18,7 @@ namespace Fenrorex.EnvanterYonetimi
         private DevExpress.XtraEditors.SimpleButton _btnKapat;
         private DevExpress.XtraEditors.SimpleButton _btnCihazMarkaListesi;
         /// <summary>
-        /// Boş ise Yeni Kayıt; Buluşturanla Kayıt Düzelt.
+        /// 0 ise yeni kayıt; değilse düzeltilecek kaydın cmID numarası.
         /// </summary>
         public int KayID = 0;
         protected override void Dispose(bool disposing)
