@@ -45,7 +45,7 @@ namespace Fenrorex.EnvanterYonetimi
             {
                 if (_txtDepartmanAdiString.Text.Length > 0)
                 {
-                    Army.SQL().cmd("Insert Departman (DepAdi) values('" + _txtDepartmanAdiString.Text.ToString().Replace("'", "''") + "')");
+                    Army.SQL().cmd("Insert Departman (DepAdi) values('" + _txtDepartmanAdiString.Text.Replace("'", "''") + "')");
                     _txtDepartmanAdiString.Text = "";
                     _txtDepartmanAdiString.Focus();
                 }
@@ -58,7 +58,7 @@ namespace Fenrorex.EnvanterYonetimi
             {
                 if (_txtDepartmanAdiString.Text.Length > 0)
                 {
-                    Army.SQL().cmd("Update Departman Set DepAdi='" + _txtDepartmanAdiString.Text.ToString().Replace("'", "''") + "' where dID=" + KayID);
+                    Army.SQL().cmd("Update Departman Set DepAdi='" + _txtDepartmanAdiString.Text.Replace("'", "''") + "' where dID=" + KayID);
                     MessageBox.Show("{" + KayID + "} Numaralı Kayıt Başarı ile Güncellendi. ");
                     this.Close();
                 }

@@ -136,7 +136,7 @@ namespace Fenrorex.EnvanterYonetimi
 		private void _btnKaydet_Click(object sender, System.EventArgs e)
 		{
 			// Only an empty name is rejected.
-			if (_txtDepoAdiString.Text.ToString().Length < 1)
+			if (_txtDepoAdiString.Text.Length < 1)
 			{
 				MessageBox.Show("Depo Adı Girmelisiniz!", "Hata", MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				_txtDepoAdiString.Focus();
@@ -144,7 +144,7 @@ namespace Fenrorex.EnvanterYonetimi
 			}
 			else
 			{
-				if (_txtYetkiliIdInt.Text.ToString().Length < 1)
+				if (_txtYetkiliIdInt.Text.Length < 1)
 				{
 					// With no staff member chosen, 0 is stored.
 					_txtYetkiliIdInt.Text = "0";
@@ -164,12 +164,12 @@ namespace Fenrorex.EnvanterYonetimi
 							Army.ActiveUserId + ",\n"+
 							"Convert(datetime,'" + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"+
 							Army.ActiveUserId + ",\n"+
-							"'" + _txtDepoAdiString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"'" + _txtAciklamaString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"'" + _txtAdresString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"'" + _txtTelefonString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"'" + _txtFaxString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"'" + _txtEPostaString.Text.ToString().Replace("'", "''")+ "',\n"+
+							"'" + _txtDepoAdiString.Text.Replace("'", "''")+ "',\n"+
+							"'" + _txtAciklamaString.Text.Replace("'", "''")+ "',\n"+
+							"'" + _txtAdresString.Text.Replace("'", "''")+ "',\n"+
+							"'" + _txtTelefonString.Text.Replace("'", "''")+ "',\n"+
+							"'" + _txtFaxString.Text.Replace("'", "''")+ "',\n"+
+							"'" + _txtEPostaString.Text.Replace("'", "''")+ "',\n"+
 							YetkiliId() + "\n"+
 							")";
 						Army.SQL().cmd(sqlCode);
@@ -181,12 +181,12 @@ namespace Fenrorex.EnvanterYonetimi
 							"UPDATE Depolar SET\n"+
 							"UpdateDate=Convert(datetime,'" + System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),\n"+
 							"UpdateUser=" + Army.ActiveUserId + ",\n"+
-							"DepoAdi='" + _txtDepoAdiString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"Aciklama='" + _txtAciklamaString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"Adres='" + _txtAdresString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"Telefon='" + _txtTelefonString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"Fax='" + _txtFaxString.Text.ToString().Replace("'", "''")+ "',\n"+
-							"Email='" + _txtEPostaString.Text.ToString().Replace("'", "''")+ "',\n"+
+							"DepoAdi='" + _txtDepoAdiString.Text.Replace("'", "''")+ "',\n"+
+							"Aciklama='" + _txtAciklamaString.Text.Replace("'", "''")+ "',\n"+
+							"Adres='" + _txtAdresString.Text.Replace("'", "''")+ "',\n"+
+							"Telefon='" + _txtTelefonString.Text.Replace("'", "''")+ "',\n"+
+							"Fax='" + _txtFaxString.Text.Replace("'", "''")+ "',\n"+
+							"Email='" + _txtEPostaString.Text.Replace("'", "''")+ "',\n"+
 							"YetkiliId=" + YetkiliId() + "\n"+
 							"Where id=" + KayID;
 						Army.SQL().cmd(sqlCode);

@@ -117,8 +117,8 @@ namespace Fenrorex.EnvanterYonetimi
                             int _Yetki = _cbYetkiString.SelectedIndex;
                             _parola = Hash.ComputeHash(_parola, "SHA1", null);
                             Army.SQL().cmd("Insert Kullanici (AdSoyad,kAdi,Parola,CreateDate,Yetki) values('" +
-                                this._txtAdSoyadString.Text.ToString().Replace("'", "''") + "', '" +
-                                this._txtKullaniciAdiString.Text.ToString().Replace("'", "''") + "', '" +
+                                this._txtAdSoyadString.Text.Replace("'", "''") + "', '" +
+                                this._txtKullaniciAdiString.Text.Replace("'", "''") + "', '" +
                                 _parola.Replace("'", "''") + "',Convert(datetime,'" +
                                 DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),'" +
                                 _cbYetkiInt.Items[_Yetki].ToString() + "' )");
@@ -139,8 +139,8 @@ namespace Fenrorex.EnvanterYonetimi
                             // The password boxes are not filled on load: left empty, the stored password stays.
                             _parola = _parola == "" ? "Parola" : "'" + Hash.ComputeHash(_parola, "SHA1", null).Replace("'", "''") + "'";
                             Army.SQL().cmd("Update Kullanici Set AdSoyad='" +
-                                this._txtAdSoyadString.Text.ToString().Replace("'", "''") + "',kAdi='" +
-                                this._txtKullaniciAdiString.Text.ToString().Replace("'", "''") + "', Parola=" +
+                                this._txtAdSoyadString.Text.Replace("'", "''") + "',kAdi='" +
+                                this._txtKullaniciAdiString.Text.Replace("'", "''") + "', Parola=" +
                                 _parola + ",UpdateDate=Convert(datetime,'" +
                                 DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',104),Yetki='" +
                                 this._cbYetkiInt.Items[this._cbYetkiString.SelectedIndex].ToString() + "'   where kID=" +

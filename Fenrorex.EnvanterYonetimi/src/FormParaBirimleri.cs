@@ -61,7 +61,7 @@ namespace Fenrorex.EnvanterYonetimi
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show("Hata Mesajı:\n" + ex.Message.ToString(), "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show("Hata Mesajı:\n" + ex.Message, "Hata Oluştu", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					Close();
 					return;
 				}
@@ -100,7 +100,7 @@ namespace Fenrorex.EnvanterYonetimi
 		{
 			if (_lwParaBirimleri.SelectedItems.Count > 0)
 			{
-				KayitAc(int.Parse(_lwParaBirimleri.SelectedItems[0].SubItems[0].Text.ToString()));
+				KayitAc(int.Parse(_lwParaBirimleri.SelectedItems[0].SubItems[0].Text));
 			}
 		}
 

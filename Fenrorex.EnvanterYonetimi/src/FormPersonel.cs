@@ -89,7 +89,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
                 else
                 {
-                    Army.SQL().cmd("Insert Personel(Ad,Soyad,Gorev,dID) values('" + _txtAdString.Text.ToString().Replace("'","''") + "','" + _txtSoyadString.Text.ToString().Replace("'","''") + "','" + _txtGorevUnvanString.Text.ToString().Replace("'","''") + "','" + _txtDepartmanInt.Text + "')");
+                    Army.SQL().cmd("Insert Personel(Ad,Soyad,Gorev,dID) values('" + _txtAdString.Text.Replace("'","''") + "','" + _txtSoyadString.Text.Replace("'","''") + "','" + _txtGorevUnvanString.Text.Replace("'","''") + "','" + _txtDepartmanInt.Text + "')");
                     formuTemizle();
                 }
             }
@@ -105,7 +105,7 @@ namespace Fenrorex.EnvanterYonetimi
                 }
                 else
                 {
-                    Army.SQL().cmd("Update Personel Set Ad='" + _txtAdString.Text.ToString().Replace("'","''") + "', Soyad='" + _txtSoyadString.Text.ToString().Replace("'","''") + "', Gorev='" + _txtGorevUnvanString.Text.ToString().Replace("'","''") + "', dID='" + _txtDepartmanInt.Text + "' where pID=" + KayID);
+                    Army.SQL().cmd("Update Personel Set Ad='" + _txtAdString.Text.Replace("'","''") + "', Soyad='" + _txtSoyadString.Text.Replace("'","''") + "', Gorev='" + _txtGorevUnvanString.Text.Replace("'","''") + "', dID='" + _txtDepartmanInt.Text + "' where pID=" + KayID);
                     MessageBox.Show("Kayıt {" + KayID + "} Güncellendi.");
                     this.Close();
                 }

@@ -81,13 +81,13 @@ namespace Fenrorex.EnvanterYonetimi {
             if (KayID == 0) {
                 if (_txtUnvanString.Text.Length > 0) {
                     Army.SQL().cmd("Insert Tedarikci (tFirmaUnvan,Adres,Tel1,Tel2,Fax,Email,yetID) " +
-                                                  "values('" + _txtUnvanString.Text.ToString().Replace("'", "''") + "','" +
-                                                             _txtAdresString.Text.ToString().Replace("'", "''") + "','" +
-                                                               _txtTel1String.Text.ToString().Replace("'", "''") + "','" +
-                                                               _txtTel2String.Text.ToString().Replace("'", "''") + "','" +
-                                                                 _txtFaxString.Text.ToString().Replace("'", "''") + "','" +
-                                                              _txtEmailString.Text.ToString().Replace("'", "''") + "','" +
-                                                              _txtYetkiliInt.Text.ToString().Replace("'", "''") + "')");
+                                                  "values('" + _txtUnvanString.Text.Replace("'", "''") + "','" +
+                                                             _txtAdresString.Text.Replace("'", "''") + "','" +
+                                                               _txtTel1String.Text.Replace("'", "''") + "','" +
+                                                               _txtTel2String.Text.Replace("'", "''") + "','" +
+                                                                 _txtFaxString.Text.Replace("'", "''") + "','" +
+                                                              _txtEmailString.Text.Replace("'", "''") + "','" +
+                                                              _txtYetkiliInt.Text.Replace("'", "''") + "')");
                     formuTemizle();
                     _txtUnvanString.Focus();
                 } else {
@@ -96,13 +96,13 @@ namespace Fenrorex.EnvanterYonetimi {
             }
             else {
                 if (_txtUnvanString.Text.Length > 0) {
-                    Army.SQL().cmd("Update Tedarikci Set tFirmaUnvan='" + _txtUnvanString.Text.ToString().Replace("'", "''") +
-                                             "',  Adres='" + _txtAdresString.Text.ToString().Replace("'", "''") +
-                                             "', Tel1='" + _txtTel1String.Text.ToString().Replace("'", "''") +
-                                             "', Tel2='" + _txtTel2String.Text.ToString().Replace("'", "''") +
-                                             "', Fax='" + _txtFaxString.Text.ToString().Replace("'", "''") +
-                                             "', Email='" + _txtEmailString.Text.ToString().Replace("'", "''") +
-                                             "', yetID='" + _txtYetkiliInt.Text.ToString().Replace("'", "''") + "' " +
+                    Army.SQL().cmd("Update Tedarikci Set tFirmaUnvan='" + _txtUnvanString.Text.Replace("'", "''") +
+                                             "',  Adres='" + _txtAdresString.Text.Replace("'", "''") +
+                                             "', Tel1='" + _txtTel1String.Text.Replace("'", "''") +
+                                             "', Tel2='" + _txtTel2String.Text.Replace("'", "''") +
+                                             "', Fax='" + _txtFaxString.Text.Replace("'", "''") +
+                                             "', Email='" + _txtEmailString.Text.Replace("'", "''") +
+                                             "', yetID='" + _txtYetkiliInt.Text.Replace("'", "''") + "' " +
                                               "where tID=" + KayID);
                     MessageBox.Show("{" + KayID + "} Numaralı Kayıt başarı ile güncellendi.");
                     this.Close();

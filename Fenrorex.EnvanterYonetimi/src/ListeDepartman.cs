@@ -57,7 +57,7 @@ namespace Fenrorex.EnvanterYonetimi
                 Popup.ShowDialog();
                 if (Army.EventConfirm)
                 {
-                    Army.SQL().cmd("Update Departman SET isDeleted=1 where dID=" + _lwDepartmanlar.SelectedItems[0].SubItems[0].Text.ToString());
+                    Army.SQL().cmd("Update Departman SET isDeleted=1 where dID=" + _lwDepartmanlar.SelectedItems[0].SubItems[0].Text);
                     MessageBox.Show("Seçilen Departman Silindi.", "Kayıt Silindi.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DepListYukle();
                 }
@@ -110,7 +110,7 @@ namespace Fenrorex.EnvanterYonetimi
                     + "DepAdi\n"
                     + "from Departman \n"
                     + "where isDeleted=0 and \n"
-                    + "DepAdi like '%" + _txtAraString.Text.ToString().Replace("'","''") + "%' "
+                    + "DepAdi like '%" + _txtAraString.Text.Replace("'","''") + "%' "
                     ;
             _lwDepartmanlar.Items.Clear();
             DataTable dt = Army.SQL().GetDataTable(cmd);

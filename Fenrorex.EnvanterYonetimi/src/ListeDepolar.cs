@@ -79,7 +79,7 @@ where Depolar.isDeleted=0";
                 fmPop.ShowDialog();
                 if (Army.EventConfirm)
                 {
-                    Army.SQL().cmd("Update Depolar SET isDeleted=1 where id=" + _lwDepolar.SelectedItems[0].SubItems[0].Text.ToString());
+                    Army.SQL().cmd("Update Depolar SET isDeleted=1 where id=" + _lwDepolar.SelectedItems[0].SubItems[0].Text);
                     MessageBox.Show("Seçilen Depo Silindi.",
                                            "Kayıt Silindi.", MessageBoxButtons.OK,
                                            MessageBoxIcon.Asterisk);
@@ -93,7 +93,7 @@ where Depolar.isDeleted=0";
             if (_lwDepolar.SelectedItems.Count > 0)
             {
                 FormDepoTanitimKarti fmDepoKarti = new FormDepoTanitimKarti();
-                fmDepoKarti.KayID = int.Parse(_lwDepolar.SelectedItems[0].SubItems[0].Text.ToString());
+                fmDepoKarti.KayID = int.Parse(_lwDepolar.SelectedItems[0].SubItems[0].Text);
                 fmDepoKarti.ShowDialog();
                 DepoYukle();
             }
@@ -103,7 +103,7 @@ where Depolar.isDeleted=0";
         {
             if (_lwDepolar.SelectedItems.Count > 0 & ForSelection)
             {
-                Army.SecilenID = int.Parse(_lwDepolar.SelectedItems[0].SubItems[0].Text.ToString());
+                Army.SecilenID = int.Parse(_lwDepolar.SelectedItems[0].SubItems[0].Text);
                 Army.EventConfirm = true;
                 this.Close();
             }
@@ -123,10 +123,10 @@ Depolar.Email [Email],
 Depolar.YetkiliAdSoyad
 FROM Depolar
 where Depolar.isDeleted=0 and (
-Depolar.DepoAdi like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-Depolar.Aciklama like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-Depolar.Email like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-Depolar.YetkiliAdSoyad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%') ";
+Depolar.DepoAdi like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+Depolar.Aciklama like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+Depolar.Email like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+Depolar.YetkiliAdSoyad like '%" + _txtAraString.Text.Replace("'", "''") + @"%') ";
             DataTable dt = Army.SQL().GetDataTable(strSql);
             ListViewItem lvi;
             foreach (DataRow dr in dt.Rows)

@@ -131,8 +131,8 @@ namespace Fenrorex.EnvanterYonetimi
                         "(CASE WHEN Yetki = 1 THEN 'Yönetici' ELSE 'Kullanıcı' END) \n" +
                         "from Kullanici \n" +
                         "where isDeleted=0 and \n" +
-                        "(AdSoyad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or \n" +
-                        "kAdi like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%')\n";
+                        "(AdSoyad like '%" + _txtAraString.Text.Replace("'", "''") + "%' or \n" +
+                        "kAdi like '%" + _txtAraString.Text.Replace("'", "''") + "%')\n";
             _lwKullanici.Items.Clear();
             DataTable dt = Army.SQL().GetDataTable(arastr);
             foreach (DataRow rr in dt.Rows)

@@ -136,10 +136,10 @@ d.DepAdi
 from Personel p 
 left join Departman d on p.dID=d.dID 
 Where p.isDeleted=0 and 
-(p.Ad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-p.Soyad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-p.Gorev like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-d.DepAdi like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%')";
+(p.Ad like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+p.Soyad like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+p.Gorev like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+d.DepAdi like '%" + _txtAraString.Text.Replace("'", "''") + @"%')";
 
             _lwPersonelListesi.Items.Clear();
 

@@ -94,7 +94,7 @@ namespace Fenrorex.EnvanterYonetimi
                 areYouSure.ShowDialog();
                 if (Army.EventConfirm)
                 {
-                    Army.SQL().cmd("Update Tedarikci SET isDeleted=1 where tID=" + _lwTedarikciler.SelectedItems[0].SubItems[0].Text.ToString());
+                    Army.SQL().cmd("Update Tedarikci SET isDeleted=1 where tID=" + _lwTedarikciler.SelectedItems[0].SubItems[0].Text);
                     MessageBox.Show("Seçilen Tedarikçi Silindi.", "Kayıt Silindi.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     TedarikciYukle();
                 }
@@ -149,13 +149,13 @@ namespace Fenrorex.EnvanterYonetimi
                     "from Tedarikci t " +
                         "left join Yetkili y on t.yetID=y.yetID " +
                     "where t.isDeleted=0 and (" +
-                    "t.tFirmaUnvan like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "t.Adres like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "t.Tel1 like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "t.Tel2 like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "t.Fax like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "t.Email like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%' or " +
-                    "y.yetAdSoyad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + "%') ";
+                    "t.tFirmaUnvan like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "t.Adres like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "t.Tel1 like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "t.Tel2 like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "t.Fax like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "t.Email like '%" + _txtAraString.Text.Replace("'", "''") + "%' or " +
+                    "y.yetAdSoyad like '%" + _txtAraString.Text.Replace("'", "''") + "%') ";
               _lwTedarikciler.Items.Clear();
           
             System.Data.DataTable datatbl = Army.SQL().GetDataTable(sqlSTR);

@@ -137,9 +137,9 @@ Fax,
 Email 
 from Yetkili 
 where isDeleted=0 AND (
-yetAdSoyad like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-Adres like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%' or 
-Email like '%" + _txtAraString.Text.ToString().Replace("'", "''") + @"%')";
+yetAdSoyad like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+Adres like '%" + _txtAraString.Text.Replace("'", "''") + @"%' or 
+Email like '%" + _txtAraString.Text.Replace("'", "''") + @"%')";
 
 
             _lwYetkililer.Items.Clear();

@@ -29,7 +29,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnTamam_Click(object sender, EventArgs e)
         {
-            Army.Aciklama= _txtAciklamaString.Text.ToString();
+            Army.Aciklama= _txtAciklamaString.Text;
             this.Close();
         }
 
