@@ -50,13 +50,11 @@ namespace Fenrorex.EnvanterYonetimi
 
 		private void FormParaBirimleri_Load(object sender, EventArgs e)
 		{
-			string key = "ParaBirimleri";
-			if (!YardimciSiniflar.IsTableExist(key))
+			if (!YardimciSiniflar.IsTableExist("ParaBirimleri"))
 			{
 				try
 				{
-					string text = "CREATE TABLE [dbo].[ParaBirimleri](\n\t[id] [int] IDENTITY(1,1) NOT NULL,\n\t[ParaBirimi] [nvarchar](100) NULL,\n\t[Sembol] [nvarchar](10) NULL,\n\t[Kur] [money] NULL,\n\t[isDefault] [bit] NULL,\n CONSTRAINT [PK_ParaBirimleri] PRIMARY KEY CLUSTERED \n(\n\t[id] ASC\n)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]\n) ON [PRIMARY]\n";
-					Army.SQL().cmd(text);
+					Army.SQL().cmd("CREATE TABLE [dbo].[ParaBirimleri](\n\t[id] [int] IDENTITY(1,1) NOT NULL,\n\t[ParaBirimi] [nvarchar](100) NULL,\n\t[Sembol] [nvarchar](10) NULL,\n\t[Kur] [money] NULL,\n\t[isDefault] [bit] NULL,\n CONSTRAINT [PK_ParaBirimleri] PRIMARY KEY CLUSTERED \n(\n\t[id] ASC\n)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]\n) ON [PRIMARY]\n");
 					Army.SQL().cmd("INSERT INTO ParaBirimleri(ParaBirimi,Sembol,Kur,isDefault) VALUES('Türk Lirası','TL',1,1)");
 				}
 				catch (Exception ex)
@@ -140,13 +138,13 @@ namespace Fenrorex.EnvanterYonetimi
 			}
 			else
 			{
-				int num;
+				int kayitSayisi;
 				string kur = double.Parse(_txtKurMoney.Text).ToString(CultureInfo.InvariantCulture);
 				string eskiSembol = EditedSembol.Replace("'", "''");
 				if (KayID == 0)
 				{
-					num = int.Parse(Army.SQL().GetDataCell("Select count(*) from ParaBirimleri where ParaBirimi='" + _txtParaBirimiString.Text.Replace("'", "''").Trim() + "' OR Sembol='" + _txtSembolString.Text.Replace("'", "''").Trim() + "'"));
-					if (num > 0)
+					kayitSayisi = int.Parse(Army.SQL().GetDataCell("Select count(*) from ParaBirimleri where ParaBirimi='" + _txtParaBirimiString.Text.Replace("'", "''").Trim() + "' OR Sembol='" + _txtSembolString.Text.Replace("'", "''").Trim() + "'"));
+					if (kayitSayisi > 0)
 					{
 						MessageBox.Show("Bu Para Birimi veya Sembol zaten kayıtlı!", "Hatalı İşlem", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						_txtParaBirimiString.Focus();
@@ -164,8 +162,8 @@ namespace Fenrorex.EnvanterYonetimi
 				}
 				else
 				{
-					num = int.Parse(Army.SQL().GetDataCell("Select count(*) from ParaBirimleri where (ParaBirimi='" + _txtParaBirimiString.Text.Replace("'", "''").Trim() + "' OR Sembol='" + _txtSembolString.Text.Replace("'", "''").Trim() + "') and id<>" + KayID));
-					if (num > 0)
+					kayitSayisi = int.Parse(Army.SQL().GetDataCell("Select count(*) from ParaBirimleri where (ParaBirimi='" + _txtParaBirimiString.Text.Replace("'", "''").Trim() + "' OR Sembol='" + _txtSembolString.Text.Replace("'", "''").Trim() + "') and id<>" + KayID));
+					if (kayitSayisi > 0)
 					{
 						MessageBox.Show("Bu Para Birimi veya Sembol zaten kayıtlı!", "Hatalı İşlem", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						_txtParaBirimiString.Focus();

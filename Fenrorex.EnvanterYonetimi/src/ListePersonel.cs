@@ -59,9 +59,9 @@ Where p.isDeleted=0";
 
         public void KDuzenle()
         {
-            FormPersonel fKD = new FormPersonel();
-            fKD.KayID = int.Parse(_lwPersonelListesi.SelectedItems[0].SubItems[0].Text);
-            fKD.ShowDialog();
+            FormPersonel frm = new FormPersonel();
+            frm.KayID = int.Parse(_lwPersonelListesi.SelectedItems[0].SubItems[0].Text);
+            frm.ShowDialog();
             PersonelYukle();
         }
 
@@ -81,9 +81,9 @@ Where p.isDeleted=0";
         {
             if (_lwPersonelListesi.SelectedItems.Count > 0)
             {
-                PopupAreYouSure fSur = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 Army.EventMessage = "Seçilen Personel Silinecek,\nEmin misiniz?";
-                fSur.ShowDialog();
+                frmConf.ShowDialog();
                 if (Army.EventConfirm)
                 {
                     // Soft delete: the row stays in Personel but the isDeleted=0 filter hides it
@@ -108,8 +108,8 @@ Where p.isDeleted=0";
 
         private void _btnYeni_Click(object sender, EventArgs e)
         {
-            FormPersonel fKE = new FormPersonel();
-            fKE.ShowDialog();
+            FormPersonel frm = new FormPersonel();
+            frm.ShowDialog();
             PersonelYukle();
         }
 

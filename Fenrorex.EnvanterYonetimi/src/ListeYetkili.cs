@@ -80,11 +80,11 @@ where isDeleted=0";
         {
             if (_lwYetkililer.SelectedItems.Count > 0)
             {
-                PopupAreYouSure pas = new PopupAreYouSure();
+                PopupAreYouSure frmConf = new PopupAreYouSure();
                 // The message is set before the popup is shown. The delete runs only if the popup
                 // leaves Army.EventConfirm true.
                 Army.EventMessage = "Seçilen Yetkili Silinecek,\nEmin misiniz?";
-                pas.ShowDialog();
+                frmConf.ShowDialog();
                 if (Army.EventConfirm)
                 {
                     // Soft delete: the row stays in the table and drops out of the list through
