@@ -255,8 +255,8 @@ namespace Fenrorex.EnvanterYonetimi
             // 
             // BWYazilimDagilimAnalizi
             // 
-            this.BWYazilimDagilimAnalizi.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWZimmetliUrunler_DoWork);
-            this.BWYazilimDagilimAnalizi.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWZimmetliUrunler_RunWorkerCompleted);
+            this.BWYazilimDagilimAnalizi.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BWYazilimDagilimAnalizi_DoWork);
+            this.BWYazilimDagilimAnalizi.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BWYazilimDagilimAnalizi_RunWorkerCompleted);
             // 
             // KaydetDialog
             // 
@@ -283,7 +283,7 @@ namespace Fenrorex.EnvanterYonetimi
             this.Name = "AnalizEnvanterDagilim";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Envanter Dağılım Analizi";
-            this.Load += new System.EventHandler(this.AnalizZimmet_Load);
+            this.Load += new System.EventHandler(this.AnalizEnvanterDagilim_Load);
             ((System.ComponentModel.ISupportInitialize)(this.BarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.progress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Ikonlar)).EndInit();

@@ -23,7 +23,7 @@ namespace Fenrorex.EnvanterYonetimi
         /// </summary>
         public System.Data.DataTable ds;
 
-        private void AnalizZimmet_Load(object sender, EventArgs e)
+        private void AnalizEnvanterDagilim_Load(object sender, EventArgs e)
         {
             this.RaporIcinGrup.Text = "Üst Menüden Analiz Seçin..";
             progress.MarqueeAnimationSpeed = 25;
@@ -98,7 +98,7 @@ namespace Fenrorex.EnvanterYonetimi
 
 
         // 2.Analiz Modülü //
-        private void BWZimmetliUrunler_DoWork(object sender, DoWorkEventArgs e)
+        private void BWYazilimDagilimAnalizi_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -119,7 +119,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void BWZimmetliUrunler_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void BWYazilimDagilimAnalizi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {

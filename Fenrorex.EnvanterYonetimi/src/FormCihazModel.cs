@@ -123,7 +123,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._txtMarkaInt.Size = new System.Drawing.Size(26, 26);
             this._txtMarkaInt.TabIndex = 2;
             this._txtMarkaInt.Visible = false;
-            this._txtMarkaInt.EditValueChanged += new System.EventHandler(this.textEdit3_EditValueChanged);
+            this._txtMarkaInt.EditValueChanged += new System.EventHandler(this._txtMarkaInt_EditValueChanged);
             // 
             // _txtMarkaString
             // 
@@ -135,7 +135,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._txtMarkaString.Properties.Appearance.Options.UseFont = true;
             this._txtMarkaString.Size = new System.Drawing.Size(174, 26);
             this._txtMarkaString.TabIndex = 0;
-            this._txtMarkaString.EditValueChanged += new System.EventHandler(this.textEdit1_EditValueChanged);
+            this._txtMarkaString.EditValueChanged += new System.EventHandler(this._txtMarkaString_EditValueChanged);
             // 
             // _bntSec
             // 
@@ -199,11 +199,11 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void textEdit3_EditValueChanged(object sender, EventArgs e)
+        private void _txtMarkaInt_EditValueChanged(object sender, EventArgs e)
         {
         }
 
-        private void textEdit1_EditValueChanged(object sender, EventArgs e)
+        private void _txtMarkaString_EditValueChanged(object sender, EventArgs e)
         {
         }
 

@@ -114,7 +114,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._txtSifreTekrarString.Properties.Appearance.Options.UseFont = true;
             this._txtSifreTekrarString.Size = new System.Drawing.Size(200, 26);
             this._txtSifreTekrarString.TabIndex = 3;
-            this._txtSifreTekrarString.Leave += new System.EventHandler(this.textEdit4_Leave);
+            this._txtSifreTekrarString.Leave += new System.EventHandler(this._txtSifreTekrarString_Leave);
             // 
             // labelControl5
             // 

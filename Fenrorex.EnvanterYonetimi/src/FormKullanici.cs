@@ -58,7 +58,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         }
 
-        private void textEdit4_Leave(object sender, EventArgs e)
+        private void _txtSifreTekrarString_Leave(object sender, EventArgs e)
         {
             if (this._txtSifreTekrarString.Text != this._txtSifreString.Text)
             {

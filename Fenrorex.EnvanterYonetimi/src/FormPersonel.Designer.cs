@@ -201,7 +201,7 @@ namespace Fenrorex.EnvanterYonetimi
             this.Name = "FormPersonel";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Personel Tanıtım Kartı";
-            this.Load += new System.EventHandler(this.Kullanici_Load);
+            this.Load += new System.EventHandler(this.Personel_Load);
             ((System.ComponentModel.ISupportInitialize)(this._txtAdString.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._txtSoyadString.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._txtGorevUnvanString.Properties)).EndInit();

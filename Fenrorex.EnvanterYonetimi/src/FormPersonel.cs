@@ -30,7 +30,7 @@ namespace Fenrorex.EnvanterYonetimi
         
         }
         #endregion
-        private void Kullanici_Load(object sender, EventArgs e)
+        private void Personel_Load(object sender, EventArgs e)
         {
             if (KayID != 0)
             {

@@ -142,7 +142,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwCihazlar.TabIndex = 1;
             this._lwCihazlar.UseCompatibleStateImageBehavior = false;
             this._lwCihazlar.View = System.Windows.Forms.View.Details;
-            this._lwCihazlar.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwCihazlar.DoubleClick += new System.EventHandler(this._lwCihazlar_DoubleClick);
             // 
             // ID
             // 

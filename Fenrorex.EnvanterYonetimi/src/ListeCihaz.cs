@@ -105,7 +105,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwCihazlar_DoubleClick(object sender, EventArgs e)
         {
             if (_lwCihazlar.SelectedItems.Count > 0 & ForSelection == true)
             {

@@ -92,7 +92,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwCihazMarkalari.TabIndex = 1;
             this._lwCihazMarkalari.UseCompatibleStateImageBehavior = false;
             this._lwCihazMarkalari.View = View.Details;
-            this._lwCihazMarkalari.DoubleClick += new EventHandler(this.listView1_DoubleClick);
+            this._lwCihazMarkalari.DoubleClick += new EventHandler(this._lwCihazMarkalari_DoubleClick);
             // 
             // ID
             // 
@@ -290,7 +290,7 @@ namespace Fenrorex.EnvanterYonetimi
         }
 
         public bool ForSelection = false;
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwCihazMarkalari_DoubleClick(object sender, EventArgs e)
         {
             if (_lwCihazMarkalari.SelectedItems.Count > 0 & ForSelection == true )
             {

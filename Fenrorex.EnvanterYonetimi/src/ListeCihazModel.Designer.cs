@@ -130,7 +130,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwCihazModelleri.TabIndex = 1;
             this._lwCihazModelleri.UseCompatibleStateImageBehavior = false;
             this._lwCihazModelleri.View = System.Windows.Forms.View.Details;
-            this._lwCihazModelleri.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwCihazModelleri.DoubleClick += new System.EventHandler(this._lwCihazModelleri_DoubleClick);
             // 
             // ID
             // 

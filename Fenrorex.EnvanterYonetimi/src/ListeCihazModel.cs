@@ -127,7 +127,7 @@ namespace Fenrorex.EnvanterYonetimi
         /// <summary>
         /// Çift Tıklandığı Zaman Çalışacak Kodlar.
         /// </summary>
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwCihazModelleri_DoubleClick(object sender, EventArgs e)
         {
             if (_lwCihazModelleri.SelectedItems.Count > 0 & ForSelection == true)
             {

@@ -114,7 +114,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwKullanici.TabIndex = 1;
             this._lwKullanici.UseCompatibleStateImageBehavior = false;
             this._lwKullanici.View = System.Windows.Forms.View.Details;
-            this._lwKullanici.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwKullanici.DoubleClick += new System.EventHandler(this._lwKullanici_DoubleClick);
             // 
             // ID
             // 

@@ -91,7 +91,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwKullanici_DoubleClick(object sender, EventArgs e)
         {
             // Picking by double-click works only when the caller set ForSelection; otherwise
             // double-click does nothing.

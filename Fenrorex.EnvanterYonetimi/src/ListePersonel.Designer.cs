@@ -143,7 +143,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwPersonelListesi.TabIndex = 1;
             this._lwPersonelListesi.UseCompatibleStateImageBehavior = false;
             this._lwPersonelListesi.View = System.Windows.Forms.View.Details;
-            this._lwPersonelListesi.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwPersonelListesi.DoubleClick += new System.EventHandler(this._lwPersonelListesi_DoubleClick);
             // 
             // pID
             // 
@@ -204,7 +204,7 @@ namespace Fenrorex.EnvanterYonetimi
             this.Name = "ListePersonel";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Personeller";
-            this.Load += new System.EventHandler(this.KullaniciLst_Load);
+            this.Load += new System.EventHandler(this.PersonelLst_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._txtAraString.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -49,7 +49,7 @@ Where p.isDeleted=0";
             }
         }
 
-        private void KullaniciLst_Load(object sender, EventArgs e)
+        private void PersonelLst_Load(object sender, EventArgs e)
         {
             // Cleared on load so a caller sees true only after a double-click pick; the delete
             // prompt reuses this flag.
@@ -95,7 +95,7 @@ Where p.isDeleted=0";
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwPersonelListesi_DoubleClick(object sender, EventArgs e)
         {
             if (_lwPersonelListesi.SelectedItems.Count > 0 & ForSelection == true)
             {

@@ -162,7 +162,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwTedarikciler.TabIndex = 1;
             this._lwTedarikciler.UseCompatibleStateImageBehavior = false;
             this._lwTedarikciler.View = System.Windows.Forms.View.Details;
-            this._lwTedarikciler.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwTedarikciler.DoubleClick += new System.EventHandler(this._lwTedarikciler_DoubleClick);
             // 
             // ID
             // 

@@ -102,7 +102,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwTedarikciler_DoubleClick(object sender, EventArgs e)
         {
             if (_lwTedarikciler.SelectedItems.Count > 0 & ForSelection)
             {

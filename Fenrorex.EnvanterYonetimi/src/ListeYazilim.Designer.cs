@@ -144,7 +144,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwYazilimlar.TabIndex = 1;
             this._lwYazilimlar.UseCompatibleStateImageBehavior = false;
             this._lwYazilimlar.View = System.Windows.Forms.View.Details;
-            this._lwYazilimlar.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwYazilimlar.DoubleClick += new System.EventHandler(this._lwYazilimlar_DoubleClick);
             // 
             // ID
             // 

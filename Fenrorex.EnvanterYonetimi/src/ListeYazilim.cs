@@ -104,7 +104,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwYazilimlar_DoubleClick(object sender, EventArgs e)
         {
             if (_lwYazilimlar.SelectedItems.Count > 0 & ForSelection == true)
             {

@@ -103,7 +103,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwYazilimIsimListesi.TabIndex = 1;
             this._lwYazilimIsimListesi.UseCompatibleStateImageBehavior = false;
             this._lwYazilimIsimListesi.View = System.Windows.Forms.View.Details;
-            this._lwYazilimIsimListesi.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwYazilimIsimListesi.DoubleClick += new System.EventHandler(this._lwYazilimIsimListesi_DoubleClick);
             // 
             // ID
             // 
@@ -298,7 +298,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwYazilimIsimListesi_DoubleClick(object sender, EventArgs e)
         {
             if (_lwYazilimIsimListesi.SelectedItems.Count > 0 && ForSelection == true)
             {

@@ -94,7 +94,7 @@ namespace Fenrorex.EnvanterYonetimi
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwYazilimUreticileri_DoubleClick(object sender, EventArgs e)
         {
             // Picking only works when the caller set ForSelection before showing the form.
             // Otherwise double-click does nothing.
@@ -296,7 +296,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwYazilimUreticileri.TabIndex = 1;
             this._lwYazilimUreticileri.UseCompatibleStateImageBehavior = false;
             this._lwYazilimUreticileri.View = System.Windows.Forms.View.Details;
-            this._lwYazilimUreticileri.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwYazilimUreticileri.DoubleClick += new System.EventHandler(this._lwYazilimUreticileri_DoubleClick);
             // 
             // ID
             // 

@@ -81,7 +81,7 @@ namespace Fenrorex.EnvanterYonetimi
             this._lwYetkililer.TabIndex = 1;
             this._lwYetkililer.UseCompatibleStateImageBehavior = false;
             this._lwYetkililer.View = System.Windows.Forms.View.Details;
-            this._lwYetkililer.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwYetkililer.DoubleClick += new System.EventHandler(this._lwYetkililer_DoubleClick);
             // 
             // ID
             // 

@@ -96,7 +96,7 @@ where isDeleted=0";
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwYetkililer_DoubleClick(object sender, EventArgs e)
         {
             if ((_lwYetkililer.SelectedItems.Count > 0) & (ForSelection))
             {

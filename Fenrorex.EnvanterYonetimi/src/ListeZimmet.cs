@@ -18,7 +18,7 @@ namespace Fenrorex.EnvanterYonetimi
         public bool ForSelection = false;
         string ListeFiltre = "%";
         
-        private void XtraForm1_Load(object sender, EventArgs e)
+        private void ZimmetLst_Load(object sender, EventArgs e)
         {
             Army.EventConfirm = false;
             ZimmetYukle(ListeFiltre);    
@@ -230,7 +230,7 @@ ORDER BY Zimmet.ID
             }
         }
 
-        private void listView1_DoubleClick(object sender, EventArgs e)
+        private void _lwZimmetEvraklari_DoubleClick(object sender, EventArgs e)
         {
             if (_lwZimmetEvraklari.SelectedItems.Count > 0 & ForSelection)
             {
@@ -438,7 +438,7 @@ ORDER BY Zimmet.ID
             this._lwZimmetEvraklari.UseCompatibleStateImageBehavior = false;
             this._lwZimmetEvraklari.View = System.Windows.Forms.View.Details;
             this._lwZimmetEvraklari.SelectedIndexChanged += new System.EventHandler(this._lwZimmetEvraklari_SelectedIndexChanged);
-            this._lwZimmetEvraklari.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+            this._lwZimmetEvraklari.DoubleClick += new System.EventHandler(this._lwZimmetEvraklari_DoubleClick);
             // 
             // ID
             // 
@@ -680,7 +680,7 @@ ORDER BY Zimmet.ID
             this.Name = "ListeZimmet";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Zimmet Evrakları";
-            this.Load += new System.EventHandler(this.XtraForm1_Load);
+            this.Load += new System.EventHandler(this.ZimmetLst_Load);
             ((System.ComponentModel.ISupportInitialize)(this._txtAraString.Properties)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
