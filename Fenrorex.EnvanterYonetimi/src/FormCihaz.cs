@@ -409,7 +409,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDizayn_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
             String CMD;
 
             // A label can only be built from a saved row, so a new record is turned away.
@@ -470,7 +470,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOnizleme_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
             String CMD;
             switch (KayID)
             {
@@ -526,7 +526,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazdir_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
             String CMD;
             switch (KayID)
             {

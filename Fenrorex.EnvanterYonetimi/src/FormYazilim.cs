@@ -410,7 +410,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnYazdir_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
 
             // Labels are built from the saved row, so a form that has not been saved (KayID 0)
             // cannot print.
@@ -463,7 +463,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnDizayn_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
             if (KayID == 0)
             {
                 MessageBox.Show("Etiket Yazdırmak için önce verinin kaydedilmesi gerekir.", "Yeni Kayıt", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -507,7 +507,7 @@ namespace Fenrorex.EnvanterYonetimi
 
         private void _btnOnizleme_Click(object sender, EventArgs e)
         {
-            DataTable etiket = new DataTable();
+            DataTable etiket;
 
             if (KayID == 0)
             {
